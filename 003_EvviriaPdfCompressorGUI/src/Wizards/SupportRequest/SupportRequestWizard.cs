@@ -1,0 +1,23 @@
+using Evviria.PdfCompressor.GUI.Resources;
+using Evviria.PdfCompressor.GUI.Wizards.SupportRequest;
+using System.Collections.Generic;
+
+namespace Evviria.PdfCompressor.GUI.Wizards.SupportRequest
+{
+   /// <summary>
+   /// The pages run in list order: description, files, contact, then send, all sharing one data
+   /// instance.
+   /// </summary>
+   public class SupportRequestWizard : BaseWizard
+   {
+       public SupportRequestWizard(SupportRequestWizardData data) : 
+           base(new List<BaseWizardPage> {
+               new DescriptionPage(data), 
+               new FilesPage(data), 
+               new ContactPage(data), 
+               new SendPage(data) }, null)
+      {
+         this.Text = Strings.CAP_SUPPORT_REQUEST;
+      }
+   }
+}
