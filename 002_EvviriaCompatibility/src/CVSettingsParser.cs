@@ -1028,7 +1028,8 @@ namespace Evviria.Compatibility
                 {
                     cvsettings.Add(tokens[i], "");
                 }
-                else if (tokens[i].Equals("-e", StringComparison.OrdinalIgnoreCase))
+                else if (tokens[i].Equals("-e", StringComparison.OrdinalIgnoreCase) ||
+                         tokens[i].Equals("-ecompress", StringComparison.OrdinalIgnoreCase))
                 {
                     if (!AddSetting(ref tokens, i)) { return false; }
                 }
@@ -1157,10 +1158,11 @@ namespace Evviria.Compatibility
                         cvsettings.Add(tokens[i], "on");
                     }
                 }
-                else if (tokens[i].Equals("-lang", StringComparison.OrdinalIgnoreCase))
+                else if (tokens[i].Equals("-lang", StringComparison.OrdinalIgnoreCase) ||
+                         tokens[i].Equals("-vdict", StringComparison.OrdinalIgnoreCase))
                 {
                     // Takes every following token up to the next dash token, so several languages
-                    // become one space-separated value.
+                    // (or professional dictionaries) become one space-separated value.
                     string tok = "";
                     int tokadv = 1;
                     while (i + tokadv < tokens.Length && !tokens[i + tokadv].StartsWith("-"))

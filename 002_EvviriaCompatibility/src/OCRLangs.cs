@@ -156,7 +156,8 @@ namespace Evviria.Compatibility
         /// <param name="cvlang">language preset code</param>
         public Tuple<string, uint> CV2FXLang(string cvlang)
         {
-            return langs[cvlang];
+            Tuple<string, uint> fxlang;
+            return langs.TryGetValue(cvlang, out fxlang) ? fxlang : null;
         }
     }
 }

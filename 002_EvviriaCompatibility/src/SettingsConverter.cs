@@ -4,8 +4,6 @@ using System.IO;
 using System.Xml;
 using System.Linq;
 using System.Collections.Specialized;
-using Evviria.Compatibility.CVimport;
-using Evviria.CDRL.APIModel;
 using System.Xml.Serialization;
 
 namespace Evviria.Compatibility
@@ -508,7 +506,7 @@ namespace Evviria.Compatibility
             int num = 0;
             // These options are later read with int.Parse, so a non-numeric value is rejected here
             // instead of throwing during conversion.
-            string[] nonNumOpts = {"-rscupdi", "-rscdwndpi", "-rscdpi", "-rsgupdpi", "-rsgdwndpi", "-rsgdpi", "-mrcquality"};
+            string[] nonNumOpts = {"-rscupdpi", "-rscdwndpi", "-rscdpi", "-rsgupdpi", "-rsgdwndpi", "-rsgdpi", "-mrcquality"};
             foreach(var str in nonNumOpts)
             {
                 if(cvsettings.ContainsKey(str) && !int.TryParse(cvsettings[str],out num))
@@ -2261,7 +2259,7 @@ namespace Evviria.Compatibility
                         (int)(double.Parse(dims[1]) / px2in * 1000.0),
                         (int)(double.Parse(dims[2]) / px2in * 1000.0),
                         (int)(double.Parse(dims[3]) / px2in * 1000.0),
-                        Utilities.APIConstants.Unit.Inch
+                        APIConstants.Unit.Inch
                     )
                 );
                 ++i;
@@ -2287,7 +2285,7 @@ namespace Evviria.Compatibility
                         (int)(double.Parse(dims[1]) / px2in * 1000.0),
                         (int)(double.Parse(dims[2]) / px2in * 1000.0),
                         (int)(double.Parse(dims[3]) / px2in * 1000.0),
-                        Utilities.APIConstants.Unit.Inch)
+                        APIConstants.Unit.Inch)
                     )
                 );
                 ++i;
@@ -2380,7 +2378,7 @@ namespace Evviria.Compatibility
                     break;
                 case "9":
                     settings.ocr.AuxFormats = "1024";
-                    settings.ocr.XMLLevel = Utilities.APIConstants.OCRAuxXMLLevel.Full;
+                    settings.ocr.XMLLevel = APIConstants.OCRAuxXMLLevel.Full;
                     break;
                 case "2":
                     settings.ocr.AuxFormats = "32";
@@ -2534,22 +2532,22 @@ namespace Evviria.Compatibility
             if (foxitsettings.ContainsKey("ocrLang6")) { foxitsettings["ocrLang6"] = pdfcsettings.ocr.Lang6; } else { foxitsettings.Add("ocrLang6", pdfcsettings.ocr.Lang6); }
             if (foxitsettings.ContainsKey("ocrLang7")) { foxitsettings["ocrLang7"] = pdfcsettings.ocr.Lang7; } else { foxitsettings.Add("ocrLang7", pdfcsettings.ocr.Lang7); }
             if (foxitsettings.ContainsKey("ocrFormats")) { foxitsettings["ocrFormats"] = pdfcsettings.ocr.AuxFormats; } else { foxitsettings.Add("ocrFormats", pdfcsettings.ocr.AuxFormats); }
-            if (pdfcsettings.ocr.XMLLevel.Equals(Utilities.APIConstants.OCRAuxXMLLevel.Full))
+            if (pdfcsettings.ocr.XMLLevel.Equals(APIConstants.OCRAuxXMLLevel.Full))
             {
                 if (foxitsettings.ContainsKey("ocrFullXML")) { foxitsettings["ocrFullXML"] = "1"; } else { foxitsettings.Add("ocrFullXML", "1"); }
                 if (foxitsettings.ContainsKey("ocrWordLevelXML")) { foxitsettings["ocrWordLevelXML"] = "0"; } else { foxitsettings.Add("ocrWordLevelXML", "0"); }
             }
-            else if(pdfcsettings.ocr.XMLLevel.Equals(Utilities.APIConstants.OCRAuxXMLLevel.Simplified))
+            else if(pdfcsettings.ocr.XMLLevel.Equals(APIConstants.OCRAuxXMLLevel.Simplified))
             {
                 if (foxitsettings.ContainsKey("ocrFullXML")) { foxitsettings["ocrFullXML"] = "0"; } else { foxitsettings.Add("ocrFullXML", "0"); }
                 if (foxitsettings.ContainsKey("ocrWordLevel")) { foxitsettings["ocrWordLevel"] = "0"; } else { foxitsettings.Add("ocrWordLevel", "0"); }
             }
-            else if(pdfcsettings.ocr.XMLLevel.Equals(Utilities.APIConstants.OCRAuxXMLLevel.Word))
+            else if(pdfcsettings.ocr.XMLLevel.Equals(APIConstants.OCRAuxXMLLevel.Word))
             {
                 if (foxitsettings.ContainsKey("ocrFullXML")) { foxitsettings["ocrFullXML"] = "1"; } else { foxitsettings.Add("ocrFullXML", "1"); }
                 if (foxitsettings.ContainsKey("ocrWordLevel")) { foxitsettings["ocrWordLevel"] = "1"; } else { foxitsettings.Add("ocrWordLevel", "1"); }
             }
-            else if(pdfcsettings.ocr.XMLLevel.Equals(Utilities.APIConstants.OCRAuxXMLLevel.Line))
+            else if(pdfcsettings.ocr.XMLLevel.Equals(APIConstants.OCRAuxXMLLevel.Line))
             {
                 if (foxitsettings.ContainsKey("ocrFullXML")) { foxitsettings["ocrFullXML"] = "0"; } else { foxitsettings.Add("ocrFullXML", "0"); }
                 if (foxitsettings.ContainsKey("ocrWordLevel")) { foxitsettings["ocrWordLevel"] = "1"; } else { foxitsettings.Add("ocrWordLevel", "1"); }
@@ -2566,7 +2564,7 @@ namespace Evviria.Compatibility
                 // Zone and barcode position codes depend on the unit; a barcode profile without a
                 // zone uses the whole-page code.
                 int zonepos = 3073;
-                if(pdfcsettings.ocr.zones[i].Unit == Utilities.APIConstants.Unit.Inch)
+                if(pdfcsettings.ocr.zones[i].Unit == APIConstants.Unit.Inch)
                 {
                     zonepos = 3073;
                 }
@@ -2590,7 +2588,7 @@ namespace Evviria.Compatibility
                 int barpos = 3072;
                 if (pdfcsettings.barcode.profiles[i].Zone != null)
                 {
-                    if (pdfcsettings.barcode.profiles[i].Zone.Unit == Utilities.APIConstants.Unit.Inch)
+                    if (pdfcsettings.barcode.profiles[i].Zone.Unit == APIConstants.Unit.Inch)
                     {
                         barpos = 3201;
                     }
@@ -2824,12 +2822,13 @@ namespace Evviria.Compatibility
                     // A timestamped temp config name keeps separate runs from colliding; it is
                     // second-resolution only.
                     string tempCfgBase = String.Format("_fxconv_{0:D4}{1:D2}{2:D2}{3:D2}{4:D2}{5:D2}", now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);
-                    configPath = LORROTRO.PdfGUI.MainModule.CreateXMLConfigFile(tempCfgBase, LORROTRO.PdfGUI.PdfGUIConstants.JobTypeSpecifier.COMPRESSION);
+                    configPath = LORROTRO.PdfGUI.MainModule.CreateXMLConfigFile(tempCfgBase, LORROTRO.PdfGUI.PdfGUIConstants.JobTypeSpecifier.JT_BATCH_RUN);
                     string outputrzones = LORROTRO.PdfGUI.MainModule.OCROptions.zones.filename;
                     LORROTRO.PdfGUI.MainModule.BuildCompressionCommand(configPath,outputrzones);
                     // The GUI module builds the same command-line arguments a batch job would use,
-                    // so GUI settings reuse the batch converter.
-                    string cvargs = LORROTRO.PdfGUI.MainModule.RunOptions + LORROTRO.PdfGUI.MainModule.PdfOptions;
+                    // so GUI settings reuse the batch converter. PdfRunOptions holds the PDF options
+                    // once, where RunOptions already has them when rasterizing.
+                    string cvargs = LORROTRO.PdfGUI.MainModule.PdfRunOptions;
                     try
                     {
                         this.ImportCVBatchSettings(cvargs, Path.GetFileNameWithoutExtension(cfgPath));
@@ -2843,6 +2842,10 @@ namespace Evviria.Compatibility
                         // delete temp xml file
                         if (File.Exists(configPath)) File.Delete(configPath);
                     }
+                }
+                else
+                {
+                    logger.WriteLine(String.Format("ERROR: Cannot read settings file \"{0}\"", cfgPath));
                 }
             }
         }

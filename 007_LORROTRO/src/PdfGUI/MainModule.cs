@@ -243,7 +243,7 @@ namespace LORROTRO.PdfGUI
                 }
 
                 XMLConfigFile = new StreamWriter(XMLoutPath);
-                XMLConfigFile.WriteLine("<?xml version=\"1.0\" encoding=\"windows-1250\"?>");
+                XMLConfigFile.WriteLine("<?xml version=\"1.0\" encoding=\"utf-8\"?>");
                 XMLConfigFile.WriteLine("<config>");
                 #endregion
 
@@ -298,10 +298,10 @@ namespace LORROTRO.PdfGUI
                 if (DocumentFeatures.DocInfo.UseCustom == true)
                 {
                     XMLConfigFile.WriteLine(" <docinfo>");
-                    XMLConfigFile.WriteLine("  <title>{0}</title>", DocumentFeatures.DocInfo.Title);
-                    XMLConfigFile.WriteLine("  <subject>{0}</subject>", DocumentFeatures.DocInfo.Subject);
-                    XMLConfigFile.WriteLine("  <keywords>{0}</keywords>", DocumentFeatures.DocInfo.Keywords);
-                    XMLConfigFile.WriteLine("  <author>{0}</author>", DocumentFeatures.DocInfo.Author);
+                    XMLConfigFile.WriteLine("  <title>{0}</title>", System.Security.SecurityElement.Escape(DocumentFeatures.DocInfo.Title));
+                    XMLConfigFile.WriteLine("  <subject>{0}</subject>", System.Security.SecurityElement.Escape(DocumentFeatures.DocInfo.Subject));
+                    XMLConfigFile.WriteLine("  <keywords>{0}</keywords>", System.Security.SecurityElement.Escape(DocumentFeatures.DocInfo.Keywords));
+                    XMLConfigFile.WriteLine("  <author>{0}</author>", System.Security.SecurityElement.Escape(DocumentFeatures.DocInfo.Author));
                     XMLConfigFile.WriteLine("  <trapped>{0}</trapped>", "unknown");
                     XMLConfigFile.WriteLine(" </docinfo>");
                     bUseDocAttribConfig = true;
@@ -310,7 +310,7 @@ namespace LORROTRO.PdfGUI
 
                 #region ** write metadata if requested **
                 // Writes keys in the dictionary's enumeration order. Values are written through
-                // their string form without escaping.
+                // their string form, escaped for XML.
                 if (DocumentFeatures.Metadata.Count > 0)
                 {
                     XMLConfigFile.WriteLine(" <metadata>");
@@ -319,8 +319,8 @@ namespace LORROTRO.PdfGUI
                     {
                         key = Conversions.ToString(enum1.Current);
                         XMLConfigFile.WriteLine(" <field>");
-                        XMLConfigFile.WriteLine("  <key>{0}</key>", key);
-                        XMLConfigFile.WriteLine("  <value>{0}</value>", RuntimeHelpers.GetObjectValue(DocumentFeatures.Metadata[key]));
+                        XMLConfigFile.WriteLine("  <key>{0}</key>", System.Security.SecurityElement.Escape(key));
+                        XMLConfigFile.WriteLine("  <value>{0}</value>", System.Security.SecurityElement.Escape(Conversions.ToString(DocumentFeatures.Metadata[key])));
                         XMLConfigFile.WriteLine(" </field>");
                     }
 
@@ -678,7 +678,7 @@ namespace LORROTRO.PdfGUI
                                     }
                                     else
                                     {
-                                        XMLConfigFile.WriteLine("      <" + Item.GetName() + ">" + Item.GetFormatString() + "</" + Item.GetName() + ">");
+                                        XMLConfigFile.WriteLine("      <" + Item.GetName() + ">" + System.Security.SecurityElement.Escape(Item.GetFormatString()) + "</" + Item.GetName() + ">");
                                     }
 
                                     XMLConfigFile.WriteLine("     </stype>");
@@ -717,7 +717,7 @@ namespace LORROTRO.PdfGUI
                                     }
                                     else
                                     {
-                                        XMLConfigFile.WriteLine("      <" + Item.GetName() + ">" + Item.GetFormatString() + "</" + Item.GetName() + ">");
+                                        XMLConfigFile.WriteLine("      <" + Item.GetName() + ">" + System.Security.SecurityElement.Escape(Item.GetFormatString()) + "</" + Item.GetName() + ">");
                                     }
 
                                     XMLConfigFile.WriteLine("     </stype>");
@@ -756,7 +756,7 @@ namespace LORROTRO.PdfGUI
                                     }
                                     else
                                     {
-                                        XMLConfigFile.WriteLine("      <" + Item.GetName() + ">" + Item.GetFormatString() + "</" + Item.GetName() + ">");
+                                        XMLConfigFile.WriteLine("      <" + Item.GetName() + ">" + System.Security.SecurityElement.Escape(Item.GetFormatString()) + "</" + Item.GetName() + ">");
                                     }
 
                                     XMLConfigFile.WriteLine("     </stype>");
@@ -824,7 +824,7 @@ namespace LORROTRO.PdfGUI
                                     }
                                     else
                                     {
-                                        XMLConfigFile.WriteLine("      <" + Item.GetName() + ">" + Item.GetFormatString() + "</" + Item.GetName() + ">");
+                                        XMLConfigFile.WriteLine("      <" + Item.GetName() + ">" + System.Security.SecurityElement.Escape(Item.GetFormatString()) + "</" + Item.GetName() + ">");
                                     }
 
                                     XMLConfigFile.WriteLine("     </stype>");
@@ -863,7 +863,7 @@ namespace LORROTRO.PdfGUI
                                     }
                                     else
                                     {
-                                        XMLConfigFile.WriteLine("      <" + Item.GetName() + ">" + Item.GetFormatString() + "</" + Item.GetName() + ">");
+                                        XMLConfigFile.WriteLine("      <" + Item.GetName() + ">" + System.Security.SecurityElement.Escape(Item.GetFormatString()) + "</" + Item.GetName() + ">");
                                     }
 
                                     XMLConfigFile.WriteLine("     </stype>");
@@ -902,7 +902,7 @@ namespace LORROTRO.PdfGUI
                                     }
                                     else
                                     {
-                                        XMLConfigFile.WriteLine("      <" + Item.GetName() + ">" + Item.GetFormatString() + "</" + Item.GetName() + ">");
+                                        XMLConfigFile.WriteLine("      <" + Item.GetName() + ">" + System.Security.SecurityElement.Escape(Item.GetFormatString()) + "</" + Item.GetName() + ">");
                                     }
 
                                     XMLConfigFile.WriteLine("     </stype>");

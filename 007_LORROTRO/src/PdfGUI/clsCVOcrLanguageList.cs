@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
-using DataStructures;
+using static LORROTRO.PdfGUI.DataStructures;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
