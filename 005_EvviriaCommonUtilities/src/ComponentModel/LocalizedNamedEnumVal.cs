@@ -4,7 +4,7 @@ using System;
 namespace Evviria.Common.Utilities.ComponentModel
 {
     /// <summary>
-    /// Resolves the enum value's own field and reads its LocalizableName attribute.
+    /// Names an enumeration value by the LocalizationKey attribute of its field, else by its name.
     /// </summary>
     public class LocalizedNamedEnumVal : LocalizedNamedObject<System.Enum>
     {

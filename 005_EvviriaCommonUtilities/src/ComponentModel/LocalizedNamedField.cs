@@ -4,7 +4,7 @@ using System.Reflection;
 namespace Evviria.Common.Utilities.ComponentModel
 {
     /// <summary>
-    /// Reads the LocalizableName attribute directly from the given field.
+    /// Names a field by its LocalizationKey attribute, else by its name.
     /// </summary>
     public class LocalizedNamedField : LocalizedNamedObject<System.Reflection.FieldInfo>
     {

@@ -4,8 +4,7 @@ using System;
 namespace Evviria.Common.Utilities.ComponentModel
 {
     /// <summary>
-    /// Type values are never matched by GetLocalizableNameAttribute, so constructing this throws
-    /// there.
+    /// Names a type by its LocalizationKey attribute, else by its name.
     /// </summary>
     public class LocalizedNamedType : LocalizedNamedObject<System.Type>
     {

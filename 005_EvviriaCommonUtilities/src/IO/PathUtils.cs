@@ -34,6 +34,9 @@ namespace Evviria.Common.Utilities.IO
         /// <returns>The "normalized" version of the given path.</returns>
         public static string Canonicalize(string path)
         {
+            // shlwapi is Windows only; elsewhere the framework canonicalizes.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                return Path.GetFullPath(path);
             StringBuilder absolutePath = new StringBuilder(MAX_PATH);
             // Shlwapi writes into the builder, whose capacity must hold the result. A false return
             // becomes an exception, not an empty string.
@@ -64,6 +67,13 @@ namespace Evviria.Common.Utilities.IO
                 return toPath;
             }
 
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                // fromPath as a folder, like FILE_ATTRIBUTE_DIRECTORY below; a path below it
+                // starts with "./" as shlwapi writes it.
+                string relative = Uri.UnescapeDataString(new Uri(fromPath.TrimEnd('/') + "/").MakeRelativeUri(new Uri(toPath)).ToString());
+                return relative.Length == 0 || relative.StartsWith("..") ? relative : "./" + relative;
+            }
             StringBuilder relativePath = new StringBuilder(MAX_PATH);
             // Both ends are flagged as directories, so a file target is related to fromPath
             // itself, not to fromPath's parent folder.
@@ -119,7 +129,11 @@ namespace Evviria.Common.Utilities.IO
 
             try
             {
-                if ((int)Shlwapi.S_OK == Shlwapi.UrlCombine(absolutePath, relativePath, destinationPathBuilder, ref pathLength, flags))
+                // On Unix the framework resolves the path against absolutePath's folder, as
+                // UrlCombine resolves a URL against its base.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    destinationPath = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(absolutePath), relativePath));
+                else if ((int)Shlwapi.S_OK == Shlwapi.UrlCombine(absolutePath, relativePath, destinationPathBuilder, ref pathLength, flags))
                 {
                     destinationPath = destinationPathBuilder.ToString();
                     if (destinationPath.StartsWith("file:"))

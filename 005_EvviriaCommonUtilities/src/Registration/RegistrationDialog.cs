@@ -219,7 +219,7 @@ namespace Evviria.Common.Utilities.Registration
                     TimeSpan validity;
                     // The file is validated where it lies before anything is copied, so an invalid
                     // file never replaces the installed license.
-                    if (SettingsUtils.CheckFile(fileName, ref number, out validity) == SettingsUtils.LR_Result.LR_OK)
+                    if (SettingsUtils.CheckFile(fileName, ref number, out validity) == SettingsUtils.LRT_Error.OK)
                     {
                         // The license is installed next to the running executable under the fixed
                         // name SettingsUtils.PasswordFile.
@@ -259,7 +259,7 @@ namespace Evviria.Common.Utilities.Registration
 				number = new SettingsUtils.LRT_Number(UInt32.Parse(txtLicNum1.Text), UInt32.Parse(txtLicNum2.Text));
 
 				TimeSpan validity;
-				if(SettingsUtils.CheckKey(number, out validity) == SettingsUtils.LR_Result.LR_OK)
+				if(SettingsUtils.CheckKey(number, out validity) == SettingsUtils.LRT_Error.OK)
 				{			 
 					SettingsUtils.WriteKey(number);
 					CheckAndUpdateLicense();

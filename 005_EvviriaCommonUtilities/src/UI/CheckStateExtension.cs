@@ -18,7 +18,7 @@ namespace Evviria.Common.Utilities.UI
                 default: return null;
             }
         }
-        public static CheckState FromNullableBool(bool? boolValue)
+        public static CheckState FromNullableBool(this bool? boolValue)
         {
             if (boolValue != null)
             {

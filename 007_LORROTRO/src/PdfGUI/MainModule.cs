@@ -168,7 +168,7 @@ namespace LORROTRO.PdfGUI
                     switch (outUnits)
                     {
                         case 0:
-                            result = val * 72.0f;
+                            result = val / 72.0f;
 
                             break;
                         case 1:
