@@ -74,8 +74,8 @@ namespace Evviria.OfficeConfig
             if (!noConsole)
             {
                 // -1 attaches to the parent process's console; a new console is allocated only if
-                // that fails.
-                if (!AttachConsole(-1))
+                // that fails. On Unix the process already writes to its parent's terminal.
+                if (Environment.OSVersion.Platform != PlatformID.Unix && !AttachConsole(-1))
                 {
                     AllocConsole();
                 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.DirectoryServices;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Windows.Forms;
@@ -92,7 +93,7 @@ namespace Evviria.OfficeConfig
 
 		public static void VerifyAppId(Action<string> messageHandler)
 		{
-			SecurityIdentifier currentUser = WindowsIdentity.GetCurrent().User;
+			SecurityIdentifier currentUser = GetCurrentUserSid();
 			// The current user needs full control of AppID before the Office subkeys under it can
 			// be created or have their ACLs changed.
 			SetSubKeyPermissions(Registry.ClassesRoot, "AppID", currentUser, RegistryRights.FullControl);
@@ -413,6 +414,22 @@ namespace Evviria.OfficeConfig
 			return result;
 		}
 
+		/// <summary>
+		/// The account running this tool. Mono has no SID for a Unix account, so it is named as Samba names
+		/// it: "Unix User" S-1-22-1-uid.
+		/// </summary>
+		private static SecurityIdentifier GetCurrentUserSid()
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				return new SecurityIdentifier("S-1-22-1-" + getuid());
+			}
+			return WindowsIdentity.GetCurrent().User;
+		}
+
+		[DllImport("libc")]
+		private static extern uint getuid();
+
 		public static SecurityIdentifier GetSid(string userAccount)
 		{
 			// An account such as ".\svc" is expanded to the local host name, giving "HOST\svc",
@@ -487,7 +504,7 @@ namespace Evviria.OfficeConfig
 
 		private static void DisableVBA(Action<string> messageHandler)
 		{
-			SecurityIdentifier currentUser = WindowsIdentity.GetCurrent().User;
+			SecurityIdentifier currentUser = GetCurrentUserSid();
 
 			// MSO.DLL default content:
 

@@ -269,6 +269,11 @@ namespace Evviria.OfficeConfig.GUI
           {
             ComRightsManagment.ResetUser(ServiceHandler, m => { });
           }
+          catch (Exception ex)
+          {
+            // The catches around QueueUserWorkItem never see this thread's exceptions, so it reports them here.
+            ShowMessageBox(string.Format(Resources.ResourceManager.GetString("MSG_ERROR_OCCURRED"), ex.Message), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          }
           finally
           {
             if (InvokeRequired)
