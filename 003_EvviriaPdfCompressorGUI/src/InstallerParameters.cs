@@ -1,4 +1,3 @@
-using Common.Utilities;
 
 namespace Evviria.PdfCompressor.GUI
 {

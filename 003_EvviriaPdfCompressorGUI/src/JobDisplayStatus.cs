@@ -19,6 +19,11 @@ namespace Evviria.PdfCompressor.GUI
     Idle,
     RunningPrio,
     IdlePrio,
-    IdleList
+    IdleList,
+    Ready,
+    Waiting,
+    StoppingOnDemand,
+    IdleListOnDemand,
+    Unknown
   }
 }

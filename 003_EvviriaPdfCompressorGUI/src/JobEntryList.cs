@@ -1,6 +1,4 @@
-using CVComprItems;
 using Evviria.PdfCompressor.GUI.Resources;
-using ScriptsCopying;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -552,6 +552,25 @@ namespace Evviria.PdfCompressor.GUI
                             statusText = Strings.CAP_JOB_STATUS_WATCHED;
                             break;
 
+                        // Ready: not started, service at startup; Waiting: not started while
+                        // the service still reports the job.
+                        case JobDisplayStatus.Ready:
+                        case JobDisplayStatus.Waiting:
+                            imageIdForStatusIcon = 4;
+                            statusText = Strings.CAP_JOB_STATUS_STOPPED;
+                            break;
+
+                        // On-demand jobs whose turn has not come wait like a watched job.
+                        case JobDisplayStatus.StoppingOnDemand:
+                            imageIdForStatusIcon = 5;
+                            statusText = Strings.CAP_JOB_STATUS_RUNNING;
+                            break;
+
+                        case JobDisplayStatus.IdleListOnDemand:
+                            imageIdForStatusIcon = 5;
+                            statusText = Strings.CAP_JOB_STATUS_WATCHED;
+                            break;
+
                         // Unknown statuses fail in debug builds and fall back to the stopped
                         // display in release builds.
                         default:

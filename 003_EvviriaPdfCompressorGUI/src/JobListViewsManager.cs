@@ -104,7 +104,7 @@ namespace Evviria.PdfCompressor.GUI
 
             // The auto-mode list owns the shared scrollbar while it is shown, the default list
             // otherwise.
-            _scrollSynchronizer.SetScrollbarOwner(show ? ListViewScrollSynchronizer.ListViewSelection.JobListViewAutoMode : ListViewScrollSynchronizer.ListViewSelection.JobListViewDefault);
+            _scrollSynchronizer.SetScrollbarOwner(show ? ListViewScrollSynchronizer.ListViewSelection.ListView2 : ListViewScrollSynchronizer.ListViewSelection.ListView1);
         }
 
         public void BeginReload()

@@ -176,8 +176,12 @@ namespace Evviria.PdfCompressor.GUI
 
             // Explicitly shows the master's bar and hides the slave's, covering the case where the
             // owner was switched from one view to the other.
-            ShowScrollBar (this.Master.Handle, Orientation.Horizontal, true);
-            ShowScrollBar (this.Slave.Handle, Orientation.Horizontal, false);
+            // Mono's list views draw their own scroll bars (no user32 scroll bars to show or hide).
+            if (Environment.OSVersion.Platform != PlatformID.Unix)
+            {
+                ShowScrollBar (this.Master.Handle, Orientation.Horizontal, true);
+                ShowScrollBar (this.Slave.Handle, Orientation.Horizontal, false);
+            }
         }
 
 
@@ -411,7 +415,8 @@ namespace Evviria.PdfCompressor.GUI
             public ListViewHorizontalScrollBarHider ()
             {
                 // Cache the width of the vertical scrollbar
-                _widthVScroll = ListViewScrollSynchronizer.ListViewHorizontalScrollBarHider.GetSystemMetrics (SM_CXVSCROLL);
+                _widthVScroll = Environment.OSVersion.Platform == PlatformID.Unix ? SystemInformation.VerticalScrollBarWidth
+                    : ListViewScrollSynchronizer.ListViewHorizontalScrollBarHider.GetSystemMetrics (SM_CXVSCROLL);
             }
 
             /// <summary>
@@ -444,7 +449,7 @@ namespace Evviria.PdfCompressor.GUI
             {
                 // Handle the WM_NCCALCSIZE message which is sent when Windows wants to recalculate the client area of this window (i.e. when the scrollbar values
                 //	change and it needs to know how much space can be saved from being occupied by a scrollbar)
-                if (m.Msg == ListViewScrollSynchronizer.ListViewHorizontalScrollBarHider.WM_NCCALCSIZE)
+                if (m.Msg == ListViewScrollSynchronizer.ListViewHorizontalScrollBarHider.WM_NCCALCSIZE && Environment.OSVersion.Platform != PlatformID.Unix)
                 {
                     // The style is checked before the base handler computes the client area.
                     // Removing the horizontal scroll style here means no space is reserved for

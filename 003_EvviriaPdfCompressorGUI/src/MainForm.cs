@@ -15,7 +15,6 @@ using System.Text;
 using System.ComponentModel;
 
 using LicensingAPI.Client;
-using LicensingAPI.Model;
 using Evviria.Common.Utilities;
 using Evviria.Common.Utilities.UI;
 using Evviria.Common.Utilities.Reporting;
@@ -229,8 +228,9 @@ namespace Evviria.PdfCompressor.GUI
         private void InitializeMenuItemCaption(ToolStripMenuItem menuItem)
         {
             // Submenus are walked recursively, and the shortcut text is kept so it survives
-            // translation.
-            CaptionManager.AddCaption(this, menuItem, menuItem.Text, null, menuItem.ShortcutKeyDisplayString);
+            // translation. The item is passed as object: as a Component it would bind to the
+            // overload that takes a property name first.
+            CaptionManager.AddCaption(this, (object)menuItem, menuItem.Text, null, menuItem.ShortcutKeyDisplayString);
             foreach (ToolStripItem subMenuItem in menuItem.DropDownItems)
                 if (subMenuItem is ToolStripMenuItem)
                     this.InitializeMenuItemCaption((ToolStripMenuItem)subMenuItem);
@@ -589,7 +589,7 @@ namespace Evviria.PdfCompressor.GUI
 
         private bool AnySolneLinSettingsExisting()
         {
-            return Evviria.Compatibility.SettingsConverter.IsSolneLinSettingsExisting(Evviria.Compatibility.SettingsConverter.SolneLinProductID.Maestro);
+            return Evviria.Compatibility.SettingsConverter.IsSolneLinSettingsExisting(Evviria.Compatibility.SettingsConverter.SolneLinProductID.CVPROD_MAESTRO);
         }
 
         #endregion

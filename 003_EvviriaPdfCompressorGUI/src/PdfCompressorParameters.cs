@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 
-using Evviria.PdfCompressor.GUI.Forms;
 using Evviria.PdfCompressor.GUI.Resources;
 using Evviria.PdfCompressor.GUI.Services;
 using Evviria.PdfCompressor.GUI.Utils;

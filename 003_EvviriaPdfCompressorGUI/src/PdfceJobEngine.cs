@@ -142,22 +142,10 @@ namespace Evviria.PdfCompressor.GUI
 
         #region events
         /// <summary>
-        /// The delegate of handler to notify the engine a job progress has been changed.
-        /// <seealso cref="JobProgressEventArgs"/>
-        /// </summary>
-        /// <param name="args">a <see cref="JobProgressEventArgs"/> about the job progress information.</param>
-        public delegate void JobProgressChangedHandler(JobProgressEventArgs args);
-
-        /// <summary>
         /// A handler event that rised when job progress has been changed.
         /// <see cref="JobProgressChangedHandler"/>
         /// </summary>
         public event JobProgressChangedHandler JobProgressChanged;
-
-        /// <summary>
-        /// The delegate of handler to notify the engine to load a job list.
-        /// </summary>
-        public delegate void JobListReloadHandler();
 
         /// <summary>
         /// A handler event that rised when job list reloading.
@@ -172,11 +160,6 @@ namespace Evviria.PdfCompressor.GUI
         public event JobListReloadHandler JobListReloaded;
 
         /// <summary>
-        /// A delegate handler to notify the engine that license has been activated.
-        /// </summary>
-        public delegate void LicenseUpdateHandler();
-
-        /// <summary>
         /// A handler event that rised when license has been activated.
         /// <see cref="LicenseUpdateHandler"/>
         /// </summary>
@@ -189,21 +172,10 @@ namespace Evviria.PdfCompressor.GUI
         public event LicenseUpdateHandler LicenseUpdated;
 
         /// <summary>
-        /// The delegate of priority order changed handler.
-        /// </summary>
-        /// <param name="newPriorityOrder">a <see cref="bool"/> value indicating priority order is enable or not.</param>
-        public delegate void PriorityOrderChangedHandler(bool newPriorityOrder);
-
-        /// <summary>
         /// A handler rises when priority order changed.
         /// <see cref="PriorityOrderChangedHandler"/>
         /// </summary>
         public event PriorityOrderChangedHandler PriorityOrderChanged;
-
-        /// <summary>
-        /// The delegate of job status updated handler.
-        /// </summary>
-        public delegate void UpdateJobStatusHandler();
 
         /// <summary>
         /// A handler event that rised when engine updated a job status
@@ -212,20 +184,10 @@ namespace Evviria.PdfCompressor.GUI
         public event UpdateJobStatusHandler UpdatingJobStatus;
 
         /// <summary>
-        /// The deletegate of license status updated handler.
-        /// </summary>
-        public delegate void UpdateLicenseStatusHandler();
-
-        /// <summary>
         /// A handler event that rised when engine updated the license status.
         /// <see cref="UpdateLicenseStatusHandler"/>
         /// </summary>
         public event UpdateLicenseStatusHandler UpdatingLicenseStatus;
-
-        /// <summary>
-        /// The delegate of test email sent handler.
-        /// </summary>
-        public delegate void TestEmailSentHandler();
 
         /// <summary>
         /// A handler event that rised when alert email sent.
@@ -1582,7 +1544,7 @@ namespace Evviria.PdfCompressor.GUI
                         // The guid is cleared so that a job which does not store its own guid does
                         // not inherit the guid of the default entry.
                         jp.guid = String.Empty;
-                        string key = JobProperties.REG_NAME_KEY + "\\" + JobProperties.ID_TXT + " " + idMap[i];
+                        string key = JobProperties.REG_NAME_KEY + "\\" + JobProperties.REG_NAME_ENTRY + " " + idMap[i];
                         if (jp.LoadFromRegistry(key))
                         {
                             JobData jd = new JobData(jp);
@@ -1630,7 +1592,7 @@ namespace Evviria.PdfCompressor.GUI
 
                         if (jd != null)
                         {
-                            jd.RegistryKey = JobProperties.REG_NAME_KEY + "\\" + JobProperties.ID_TXT + " " + idMap[idIndex];
+                            jd.RegistryKey = JobProperties.REG_NAME_KEY + "\\" + JobProperties.REG_NAME_ENTRY + " " + idMap[idIndex];
                             this.UpdateSingleJobStateFromRegistry(jd);
                         }
                     }
@@ -1746,7 +1708,7 @@ namespace Evviria.PdfCompressor.GUI
                         {
                             int id = idMap.AddEntry(jobData.Index);
 
-                            regKey = JobProperties.REG_NAME_KEY + "\\" + JobProperties.ID_TXT + " " + id;
+                            regKey = JobProperties.REG_NAME_KEY + "\\" + JobProperties.REG_NAME_ENTRY + " " + id;
 
                             if ((regNode.Exists(regKey) || regNode.Create(regKey)))
                             {
@@ -1821,7 +1783,7 @@ namespace Evviria.PdfCompressor.GUI
                     {
                         if (regKey != null)
                         {
-                            regKey.DeleteSubKeyTree(JobProperties.ID_TXT + " " + id);
+                            regKey.DeleteSubKeyTree(JobProperties.REG_NAME_ENTRY + " " + id);
                         }
                     }
                 }
@@ -1846,7 +1808,7 @@ namespace Evviria.PdfCompressor.GUI
                         {
                             try
                             {
-                                regKey.DeleteSubKeyTree(JobProperties.ID_TXT + " " + idMap[i]);
+                                regKey.DeleteSubKeyTree(JobProperties.REG_NAME_ENTRY + " " + idMap[i]);
                             }
                             catch
                             {

@@ -88,7 +88,7 @@ namespace System.ServiceProcess
         }
 
         /// <summary>
-        /// Starts the service's program from its ImagePath, detached from the caller.
+        /// Starts the service's program from its ImagePath (with Mono for an .exe), detached from the caller.
         /// </summary>
         public void Start()
         {
@@ -98,7 +98,13 @@ namespace System.ServiceProcess
                 throw new InvalidOperationException(string.Format("Cannot start service {0} on computer '.'. An instance of the service is already running.", this.serviceName));
             }
 
-            string program = imagePath.EndsWith(".exe", StringComparison.OrdinalIgnoreCase) ? "mono " : "";
+            if (!File.Exists(imagePath))
+            {
+                throw new InvalidOperationException(string.Format("Cannot start service {0} on computer '.'. The system cannot find the file specified.", this.serviceName));
+            }
+
+            // The service runs in a session of its own, apart from the caller's terminal and process group.
+            string program = imagePath.EndsWith(".exe", StringComparison.OrdinalIgnoreCase) ? "setsid mono " : "setsid ";
             ProcessStartInfo startInfo = new ProcessStartInfo("/bin/sh");
             startInfo.Arguments = "-c \"" + program + "'" + imagePath.Replace("'", "'\\''") + "' </dev/null >/dev/null 2>&1 &\"";
             startInfo.UseShellExecute = false;

@@ -51,7 +51,9 @@ namespace Evviria.PdfCompressor.GUI.Controls
 			// The shield is drawn only by the system button style, so FlatStyle.System is set
 			// before the message is sent.
 			this.FlatStyle = FlatStyle.System;
-			SendMessage(new HandleRef(this, this.Handle), BCM_SETSHIELD, new UIntPtr(0), shieldVisible ? new IntPtr(1) : new IntPtr(0));
+			// Unix has no UAC and no system button style to carry a shield.
+			if (Environment.OSVersion.Platform != PlatformID.Unix)
+				SendMessage(new HandleRef(this, this.Handle), BCM_SETSHIELD, new UIntPtr(0), shieldVisible ? new IntPtr(1) : new IntPtr(0));
 		}
 	}
 }

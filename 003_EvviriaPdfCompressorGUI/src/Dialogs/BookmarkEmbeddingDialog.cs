@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Evviria.Common.Utilities.UI;
 using Evviria.PdfCompressor.GUI.Resources;
 using Evviria.PdfCompressor.GUI.Utils;
-using Evviria.PdfCompressor.GUI.PDFJobOptions;
 using Evviria.PdfCompressor.GUI.Controls;
 using Evviria.PdfCompressor.GUI.Properties;
 

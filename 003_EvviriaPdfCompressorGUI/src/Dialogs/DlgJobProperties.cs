@@ -1,17 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Common.Controls;
-using GUI.Services;
-using SolneLin.Common.Licensing;
-using PDFC_Utils;
 
 namespace Evviria.PdfCompressor.GUI.Dialogs
 {
-	#region ValueModifiedHandler
-
-	public delegate void ValueModifiedHandler(object sender, EventArgs e);
-
-	#endregion //ValueModifiedHandler
 	/// <summary>
 	/// This class represents all Job properties in one of subordinate objects (tab pages)
 	/// </summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Evviria.Common.Utilities.UI;
-using Evviria.PdfCompressor.Common;
 using Evviria.PdfCompressor.GUI.Controls;
 
 namespace Evviria.PdfCompressor.GUI.Dialogs

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using Evviria.PdfCompressor.GUI.Resources;
-using Evviria.PdfCompressor.GUI.Utilities;
 using Evviria.Common.Utilities.UI;
 
 namespace Evviria.PdfCompressor.GUI.Dialogs

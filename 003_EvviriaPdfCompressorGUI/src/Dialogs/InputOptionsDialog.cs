@@ -194,8 +194,8 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
                 radioButtonDesc.Checked = true;
             }
             // PDF Input Options
-            textBoxOpenPassword.Text = JobProps.GetUncryptedPassword(Document.Password.Open);
-            textBoxPermissionsPassword.Text = JobProps.GetUncryptedPassword(Document.Password.Permissions);
+            textBoxOpenPassword.Text = JobProps.GetUncryptedPassword(JobProperties.PDF_PASS_INPUT_OPEN);
+            textBoxPermissionsPassword.Text = JobProps.GetUncryptedPassword(JobProperties.PDF_PASS_INPUT_PERM);
             checkBoxInterpolateImages.Checked = JobProps.interpolate;
             // The "error" option means keepXFA is true. These two assignments raise
             // radioButtonXFA_CheckedChanged, which writes keepXFA back into the job while the
@@ -309,8 +309,8 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             }
 
             // PDF Input Options
-            JobProps.SetEncryptedPassword(Document.Password.Open, textBoxOpenPassword.Text);
-            JobProps.SetEncryptedPassword(Document.Password.Permissions, textBoxPermissionsPassword.Text);
+            JobProps.SetEncryptedPassword(JobProperties.PDF_PASS_INPUT_OPEN, textBoxOpenPassword.Text);
+            JobProps.SetEncryptedPassword(JobProperties.PDF_PASS_INPUT_PERM, textBoxPermissionsPassword.Text);
             JobProps.interpolate = checkBoxInterpolateImages.Checked;
             // keepXFA is also written live by the radio handler, so the job can already hold the
             // new value before this runs.
@@ -569,8 +569,8 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             }
 
             // PDF Input Options
-            ValuesModified |= (JobProps.GetUncryptedPassword(Document.Password.Open) != textBoxOpenPassword.Text);
-            ValuesModified |= (JobProps.GetUncryptedPassword(Document.Password.Permissions) != textBoxPermissionsPassword.Text);
+            ValuesModified |= (JobProps.GetUncryptedPassword(JobProperties.PDF_PASS_INPUT_OPEN) != textBoxOpenPassword.Text);
+            ValuesModified |= (JobProps.GetUncryptedPassword(JobProperties.PDF_PASS_INPUT_PERM) != textBoxPermissionsPassword.Text);
             ValuesModified |= JobProps.interpolate != checkBoxInterpolateImages.Checked;
             // Because the radio handler already updates keepXFA, this comparison finds the two
             // values equal.

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Evviria.PdfCompressor.GUI.Properties;
 using Evviria.PdfCompressor.GUI.Resources;
 using Evviria.PdfCompressor.GUI.Utils;
-using Evviria.PdfCompressor.GUI.LicenseServices.Utils;
-using Evviria.PdfCompressor.Utils;
 
 
 namespace Evviria.PdfCompressor.GUI.Dialogs

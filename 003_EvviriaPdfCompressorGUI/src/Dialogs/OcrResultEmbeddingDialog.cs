@@ -7,8 +7,6 @@ using Evviria.Common.Utilities.UI;
 using Evviria.PdfCompressor.GUI.Properties;
 using Evviria.PdfCompressor.GUI.Resources;
 using Evviria.PdfCompressor.GUI.Utils;
-using Evviria.PdfCompressor.GUI.Wrappers;
-using Evviria.PdfCompressor.SDK;
 
 namespace Evviria.PdfCompressor.GUI.Dialogs
 {

@@ -100,17 +100,17 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 					break;
 			}
 
-			checkBoxXml.Checked = (JobProps.ocrFormats & ((int) OutputFormat.XML | (int) OutputFormat.XMLFULL)) > 0;
-			checkBoxRtf.Checked = (JobProps.ocrFormats & (int)OutputFormat.RTF) > 0;
-			checkBoxPlainText.Checked = (JobProps.ocrFormats & (int)OutputFormat.TXT) > 0;
-			checkBoxMsExcel.Checked = (JobProps.ocrFormats & (int)OutputFormat.XLSX) > 0;
-			checkBoxMsPowerPoint.Checked = (JobProps.ocrFormats & (int)OutputFormat.PPTX) > 0;
-			checkBoxMsWord.Checked = (JobProps.ocrFormats & (int)OutputFormat.DOCX) > 0;
-			checkBoxHtml.Checked = (JobProps.ocrFormats & (int)OutputFormat.HTM) > 0;
-			checkBoxCsv.Checked = (JobProps.ocrFormats & (int)OutputFormat.CSV) > 0;
-			checkBoxEpub.Checked = (JobProps.ocrFormats & (int)OutputFormat.EPUB) > 0;
-			checkBoxAlto.Checked = (JobProps.ocrFormats & (int)OutputFormat.ALTO) > 0;
-			checkBoxConfidenceReport.Checked = (JobProps.ocrFormats & (int)OutputFormat.CONFIDENCE_REP) > 0;
+			checkBoxXml.Checked = (JobProps.ocrFormats & (JobProperties.PDF_OCR_FORMAT_XML | JobProperties.PDF_OCR_FORMAT_NUANCE)) > 0;
+			checkBoxRtf.Checked = (JobProps.ocrFormats & JobProperties.PDF_OCR_FORMAT_RTF) > 0;
+			checkBoxPlainText.Checked = (JobProps.ocrFormats & JobProperties.PDF_OCR_FORMAT_TXT) > 0;
+			checkBoxMsExcel.Checked = (JobProps.ocrFormats & JobProperties.PDF_OCR_FORMAT_XLS) > 0;
+			checkBoxMsPowerPoint.Checked = (JobProps.ocrFormats & JobProperties.PDF_OCR_FORMAT_PPT) > 0;
+			checkBoxMsWord.Checked = (JobProps.ocrFormats & JobProperties.PDF_OCR_FORMAT_DOC) > 0;
+			checkBoxHtml.Checked = (JobProps.ocrFormats & JobProperties.PDF_OCR_FORMAT_HTML) > 0;
+			checkBoxCsv.Checked = (JobProps.ocrFormats & JobProperties.PDF_OCR_FORMAT_CSV) > 0;
+			checkBoxEpub.Checked = (JobProps.ocrFormats & JobProperties.PDF_OCR_FORMAT_EPUB) > 0;
+			checkBoxAlto.Checked = (JobProps.ocrFormats & JobProperties.PDF_OCR_FORMAT_ALTO) > 0;
+			checkBoxConfidenceReport.Checked = (JobProps.ocrFormats & JobProperties.PDF_OCR_FORMAT_CONFIDENCE_REP) > 0;
 			
 			// ocrTXT 0 means UTF-8 and any other value means ANSI; retaining layout picks the
 			// formatted entry. Indices 0 to 3 must keep the designer's item order, and
@@ -162,7 +162,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 
 			// The XML bit is tested first, so if both XML bits were set, the XML variants win over
 			// XMLFULL.
-			if ((JobProps.ocrFormats & (int)OutputFormat.XML) != 0)
+			if ((JobProps.ocrFormats & JobProperties.PDF_OCR_FORMAT_XML) != 0)
 			{
 				if (!JobProps.ocrWordLevelXML)
 				{
@@ -191,7 +191,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 					}
 				}
 			}
-			else if ((JobProps.ocrFormats & (int)OutputFormat.XMLFULL) != 0)
+			else if ((JobProps.ocrFormats & JobProperties.PDF_OCR_FORMAT_NUANCE) != 0)
 			{
 				comboBoxXmlFormat.Text = Strings.CAP_XML_FORMAT_NUANCE_LEVEL_CHAR;
 				// Nuance level 0 maps to index 4; any other value maps to 5, the word-level entry.
@@ -332,7 +332,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 			// Only one of the XML or XMLFULL bits is ever stored. Indices 0 to 3 keep XML; 4 and 5
 			// switch to XMLFULL. For example, XML checked with index 5 stores the XMLFULL bit and
 			// sets ocrNuanceLevel to 1.
-			int ocrFormatFlags = (int)OutputFormat.XML;
+			int ocrFormatFlags = JobProperties.PDF_OCR_FORMAT_XML;
 
 			switch (comboBoxXmlFormat.SelectedIndex)
 			{
@@ -353,11 +353,11 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 					JobProps.ocrWordLevelXML = true;
 					break;
 				case 4:
-					ocrFormatFlags = (int)OutputFormat.XMLFULL;
+					ocrFormatFlags = JobProperties.PDF_OCR_FORMAT_NUANCE;
 					JobProps.ocrNuanceLevel = 0;
 					break;
 				case 5:
-					ocrFormatFlags = (int)OutputFormat.XMLFULL;
+					ocrFormatFlags = JobProperties.PDF_OCR_FORMAT_NUANCE;
 					JobProps.ocrNuanceLevel = 1;
 					break;
 			}
@@ -371,43 +371,43 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 			}
 			if (checkBoxRtf.Checked)
 			{
-				JobProps.ocrFormats |= (int)OutputFormat.RTF;
+				JobProps.ocrFormats |= JobProperties.PDF_OCR_FORMAT_RTF;
 			}
 			if (checkBoxPlainText.Checked)
 			{
-				JobProps.ocrFormats |= (int)OutputFormat.TXT;
+				JobProps.ocrFormats |= JobProperties.PDF_OCR_FORMAT_TXT;
 			}
 			if (checkBoxMsExcel.Checked)
 			{
-				JobProps.ocrFormats |= (int)OutputFormat.XLSX;
+				JobProps.ocrFormats |= JobProperties.PDF_OCR_FORMAT_XLS;
 			}
 			if (checkBoxMsPowerPoint.Checked)
 			{
-				JobProps.ocrFormats |= (int)OutputFormat.PPTX;
+				JobProps.ocrFormats |= JobProperties.PDF_OCR_FORMAT_PPT;
 			}
 			if (checkBoxMsWord.Checked)
 			{
-				JobProps.ocrFormats |= (int)OutputFormat.DOCX;
+				JobProps.ocrFormats |= JobProperties.PDF_OCR_FORMAT_DOC;
 			}
 			if (checkBoxHtml.Checked)
 			{
-				JobProps.ocrFormats |= (int)OutputFormat.HTM;
+				JobProps.ocrFormats |= JobProperties.PDF_OCR_FORMAT_HTML;
 			}
 			if (checkBoxCsv.Checked)
 			{
-				JobProps.ocrFormats |= (int)OutputFormat.CSV;
+				JobProps.ocrFormats |= JobProperties.PDF_OCR_FORMAT_CSV;
 			}
 			if (checkBoxEpub.Checked)
 			{
-				JobProps.ocrFormats |= (int)OutputFormat.EPUB;
+				JobProps.ocrFormats |= JobProperties.PDF_OCR_FORMAT_EPUB;
 			}
 			if (checkBoxAlto.Checked)
 			{
-				JobProps.ocrFormats |= (int)OutputFormat.ALTO;
+				JobProps.ocrFormats |= JobProperties.PDF_OCR_FORMAT_ALTO;
 			}
 			if (checkBoxConfidenceReport.Checked)
 			{
-				JobProps.ocrFormats |= (int)OutputFormat.CONFIDENCE_REP;
+				JobProps.ocrFormats |= JobProperties.PDF_OCR_FORMAT_CONFIDENCE_REP;
 			}
 
 			JobProps.deskew = checkBoxDeskewing.Checked;

@@ -6,7 +6,6 @@ using Evviria.Common.Utilities.UI;
 using Evviria.PdfCompressor.GUI.Controls;
 using Evviria.PdfCompressor.GUI.Resources;
 using Evviria.PdfCompressor.GUI.Services;
-using GUI.Services;
 
 namespace Evviria.PdfCompressor.GUI.Dialogs
 {

@@ -5,9 +5,7 @@ using System.ComponentModel;
 using Microsoft.Win32;
 using Microsoft.WindowsAPICodePack;
 
-using Common.Utilities;
 
-using Evviria.COpt;
 using Evviria.PdfCompressor.GUI.Utils;
 using Evviria.PdfCompressor.GUI.Resources;
 
@@ -79,13 +77,13 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 			checkBoxSuccessDeleteEmpty.Enabled = false;
 			switch (JobProps.modeIn)
 			{
-				case FileMode.Keep:
+				case JobProperties.PDF_MODE_IN_KEEP:
 					radioButtonSuccessKeep.Checked = true;
 					break;
-				case FileMode.Delete:
+				case JobProperties.PDF_MODE_IN_DEL:
 					radioButtonSuccessDelete.Checked = true;
 					break;
-				case FileMode.Move:
+				case JobProperties.PDF_MODE_IN_MOVE:
 					radioButtonSuccessMove.Checked = true;
 					// Without recursion there are no subfolders to empty, so the option stays
 					// unavailable even though its saved value is still shown.
@@ -158,11 +156,11 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 			// Keep and Delete are tested explicitly; any other state, including no radio button
 			// checked, is saved as Move.
 			if (radioButtonSuccessKeep.Checked)
-				JobProps.modeIn = FileMode.Keep;
+				JobProps.modeIn = JobProperties.PDF_MODE_IN_KEEP;
 			else if (radioButtonSuccessDelete.Checked)
-				JobProps.modeIn = FileMode.Delete;
+				JobProps.modeIn = JobProperties.PDF_MODE_IN_DEL;
 			else
-				JobProps.modeIn = FileMode.Move;
+				JobProps.modeIn = JobProperties.PDF_MODE_IN_MOVE;
 
 			// Folder paths and options are saved even when their mode is not selected, so they
 			// survive switching modes.

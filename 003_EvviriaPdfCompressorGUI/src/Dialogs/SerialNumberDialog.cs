@@ -63,7 +63,7 @@ public class SerialNumberDialog : LocalizedDialog
     public SerialNumberDialog(bool validLicense = false)
     {
         InitializeComponent();
-        OptionsTopLabel.Image = Resources.MaestroLogoBanner;
+        OptionsTopLabel.Image = Properties.Resources.MaestroLogoBanner;
         InitializeCaptions();
         CaptionManager.UpdateCaptions(this);
         StartPosition = FormStartPosition.CenterParent;
@@ -364,7 +364,7 @@ public class SerialNumberDialog : LocalizedDialog
         // 
         OptionsTopLabel.BackColor = System.Drawing.Color.White;
         OptionsTopLabel.Dock = DockStyle.Top;
-        OptionsTopLabel.Image = Resources.PdfCompressorLogo;
+        OptionsTopLabel.Image = Properties.Resources.PdfCompressorLogo;
         OptionsTopLabel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
         OptionsTopLabel.Location = new System.Drawing.Point(0, 0);
         OptionsTopLabel.Margin = new Padding(0);

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Evviria.PdfCompressor.GUI.Utilities;
 using Evviria.Common.Utilities.UI;
 using Evviria.PdfCompressor.GUI.Properties;
 namespace Evviria.PdfCompressor.GUI.Dialogs

@@ -388,7 +388,7 @@ namespace Evviria.PdfCompressor.GUI.Utils
 				}
 
 				Parameters.LicenseAlertedRemainingPercentTS = 0;
-				RegistryNode regNode = RegistryNode.OpenRegistryNode(JobProperties.REG_NAME_KEY, readOnly: true);
+				RegistryNode regNode = RegistryNode.OpenRegistryNode(JobProperties.REG_NAME_KEY, writable: true);
 				if (regNode != null)
 					regNode.SetValue("licAlertedRemainingPercentTS", Parameters.LicenseAlertedRemainingPercentTS);
 			}
@@ -404,7 +404,7 @@ namespace Evviria.PdfCompressor.GUI.Utils
 				}
 
 				Parameters.LicenseAlertedNumPagesBelowTS = 0;
-				RegistryNode regNode = RegistryNode.OpenRegistryNode(JobProperties.REG_NAME_KEY, readOnly: true);
+				RegistryNode regNode = RegistryNode.OpenRegistryNode(JobProperties.REG_NAME_KEY, writable: true);
 				if (regNode != null)
 					regNode.SetValue("licAlertedNumPagesBelowTS", Parameters.LicenseAlertedNumPagesBelowTS);
 			}
@@ -423,7 +423,7 @@ namespace Evviria.PdfCompressor.GUI.Utils
 					}
 					
 					Parameters.LicenseAlertedNumDaysBelowTS = 0;
-					RegistryNode regNode = RegistryNode.OpenRegistryNode(JobProperties.REG_NAME_KEY, readOnly: true);
+					RegistryNode regNode = RegistryNode.OpenRegistryNode(JobProperties.REG_NAME_KEY, writable: true);
 					if (regNode != null)
 						regNode.SetValue("licAlertedNumDaysBelowTS", Parameters.LicenseAlertedNumDaysBelowTS);
 				}
@@ -466,7 +466,7 @@ namespace Evviria.PdfCompressor.GUI.Utils
 				}
 
 				Parameters.LicenseAlertedTimeSinceLastTS = 0;
-				RegistryNode regNode = RegistryNode.OpenRegistryNode(JobProperties.REG_NAME_KEY, readOnly: true);
+				RegistryNode regNode = RegistryNode.OpenRegistryNode(JobProperties.REG_NAME_KEY, writable: true);
 				if (regNode != null)
 					regNode.SetValue("licAlertedTimeSinceLastTS", Parameters.LicenseAlertedTimeSinceLastTS);
 			}

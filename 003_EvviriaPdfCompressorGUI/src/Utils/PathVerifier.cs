@@ -19,6 +19,10 @@ namespace Evviria.PdfCompressor.GUI.Utils
             if (string.IsNullOrWhiteSpace(path) || path.IndexOfAny(System.IO.Path.GetInvalidPathChars()) != -1)
                 return false;
 
+            // Unix has no shlwapi: a path is absolute when it starts at the root.
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Unix)
+                return System.IO.Path.IsPathRooted(path);
+
             PathStripToRoot(path);
             return PathIsRoot(path);
         }

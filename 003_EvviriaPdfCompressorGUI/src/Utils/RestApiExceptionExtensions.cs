@@ -31,7 +31,7 @@ namespace Evviria.PdfCompressor.GUI.Utils
         /// Walks the InnerException chain and joins one line per exception. AggregateException
         /// wrappers are skipped, but their first inner exception is still visited.
         /// </summary>
-        public static string ExtractExceptionMessages(Exception exception)
+        public static string ExtractExceptionMessages(this Exception exception)
         {
             string result = "";
             for (Exception currentException = exception; currentException != null; currentException = currentException.InnerException)

@@ -30,8 +30,8 @@ namespace Evviria.PdfCompressor.GUI.Utils
             StringBuilder sb = new StringBuilder(512);
             int size = sb.Capacity;
 
-            // look for the {LETTER}:\ pattern
-            if (originalPath.Length > 2 && originalPath[1] == ':')
+            // look for the {LETTER}:\ pattern (Unix maps no drive letters to network shares)
+            if (originalPath.Length > 2 && originalPath[1] == ':' && Environment.OSVersion.Platform != PlatformID.Unix)
             {
                 char c = originalPath[0];
                 if (c >= 'a' && c <= 'z' || c >= 'A' && c <= 'Z')

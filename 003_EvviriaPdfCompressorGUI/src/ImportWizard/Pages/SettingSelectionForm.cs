@@ -26,7 +26,7 @@ namespace Evviria.PdfCompressor.GUI.ImportWizard.Pages
 
             // The Maestro entry is offered only when its settings exist, so on other machines the
             // list holds just the items added by the designer or elsewhere.
-            if (SettingsConverter.IsSolneLinSettingsExisting(SettingsConverter.SolneLinProductID.Maestro))
+            if (SettingsConverter.IsSolneLinSettingsExisting(SettingsConverter.SolneLinProductID.CVPROD_MAESTRO))
             {
                 checkedListBoxSettingsImport.Items.Add(Strings.CAP_CHK_IMPORT_SETTINGS_MAESTRO);
             }
@@ -62,9 +62,9 @@ namespace Evviria.PdfCompressor.GUI.ImportWizard.Pages
             if (IsChecked(Strings.CAP_CHK_IMPORT_SETTINGS_PDFCOMPRESSOR))
             {
                 // collect settings files
-                importSettingsWizardData.settingFilesToImport.UnionWith(SettingsConverter.EnumCvSettingsFiles(SettingsConverter.SolneLinProductID.PDFCompressor));
+                importSettingsWizardData.settingFilesToImport.UnionWith(SettingsConverter.EnumCvSettingsFiles(SettingsConverter.SolneLinProductID.CVPROD_PDFCOMPRESSOR));
                 // watch folder
-                string watchFolderPath = SettingsConverter.GetWFConfigFilePath(SettingsConverter.SolneLinProductID.PDFCompressor);
+                string watchFolderPath = SettingsConverter.GetWFConfigFilePath(SettingsConverter.SolneLinProductID.CVPROD_PDFCOMPRESSOR);
                 // A watch folder config is queued only if the file is present, so a missing file
                 // is skipped without error.
                 if (File.Exists(watchFolderPath))
@@ -77,8 +77,8 @@ namespace Evviria.PdfCompressor.GUI.ImportWizard.Pages
             {
                 // UnionWith drops paths already collected for the other product, so duplicates are
                 // imported once.
-                importSettingsWizardData.settingFilesToImport.UnionWith(SettingsConverter.EnumCvSettingsFiles(SettingsConverter.SolneLinProductID.Maestro));
-                string watchFolderPath = SettingsConverter.GetWFConfigFilePath(SettingsConverter.SolneLinProductID.Maestro);
+                importSettingsWizardData.settingFilesToImport.UnionWith(SettingsConverter.EnumCvSettingsFiles(SettingsConverter.SolneLinProductID.CVPROD_MAESTRO));
+                string watchFolderPath = SettingsConverter.GetWFConfigFilePath(SettingsConverter.SolneLinProductID.CVPROD_MAESTRO);
                 if (File.Exists(watchFolderPath))
                 {
                     importSettingsWizardData.watchFolderFilesToImport.Add(watchFolderPath);

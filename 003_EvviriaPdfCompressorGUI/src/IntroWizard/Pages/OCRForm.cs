@@ -6,15 +6,12 @@ using System.Windows.Forms;
 
 using Evviria.Common;
 using Evviria.Common.Utilities;
-using Evviria.PdfCompressor.GUI.Localization;
 using Evviria.PdfCompressor.GUI.Resources;
 using Evviria.Common.Utilities.ComponentModel;
 using Evviria.PdfCompressor.GUI.Wizards;
 
 using Strings = Evviria.PdfCompressor.GUI.Resources.Strings;
 using RtfFiles = Evviria.PdfCompressor.GUI.Resources.RtfFiles;
-using Evviria.PdfCompressor.MS.Services.FtsAdmin;
-using FtsAdminSrv;
 
 namespace Evviria.PdfCompressor.GUI.IntroWizard.Pages
 {
