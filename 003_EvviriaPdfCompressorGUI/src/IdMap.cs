@@ -7,8 +7,9 @@ namespace Evviria.PdfCompressor.GUI
 {
     /// <summary>
     /// Holds the job queue order from the registry. Slot 0 is the entry count, and slots 1..count
-    /// hold job ids in queue order. An editable instance holds a machine-wide mutex until it is
-    /// disposed.
+    /// hold job ids in queue order. An editable instance holds a machine-wide mutex and the
+    /// registry lock shared with the service (see RegistryLock) until it is disposed, so the
+    /// caller's own key accesses in between are covered too.
     /// </summary>
     internal class IdMap : IDisposable
     {
@@ -24,6 +25,7 @@ namespace Evviria.PdfCompressor.GUI
 
         private bool m_readonly;
         private Mutex m_mutex;
+        private IDisposable m_lock;
         private int[] m_map;
 
         private bool Load()
@@ -33,6 +35,7 @@ namespace Evviria.PdfCompressor.GUI
             m_map = new int[1] { 0 };
             // Returns false only when the key itself is missing. A missing or unreadable value
             // still counts as a successful load.
+            using (RegistryLock.Hold())
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(JobProperties.REG_NAME_KEY, false))
             {
                 if (key == null)
@@ -63,6 +66,7 @@ namespace Evviria.PdfCompressor.GUI
         {
             // Each int becomes 4 bytes in BitConverter order, which matches how Load reads them
             // back.
+            using (RegistryLock.Hold())
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(JobProperties.REG_NAME_KEY, true))
             {
                 if (key == null)
@@ -107,12 +111,18 @@ namespace Evviria.PdfCompressor.GUI
                 {
                     throw new Exception("Failed to take over the synchronization object (" + ex.Message + ").");
                 }
+
+                // On Unix the named mutex is seen by this process only; the registry lock is
+                // seen by the service too.
+                m_lock = RegistryLock.Hold();
             }
 
             // The load runs after the mutex is taken, so an editor always starts from the latest
             // saved list.
             if (!Load())
             {
+                if (m_lock != null)
+                    m_lock.Dispose();
                 throw new Exception("Failed to load job list IdMap from Registry.");
             }
         }
@@ -123,6 +133,8 @@ namespace Evviria.PdfCompressor.GUI
         /// </summary>
         public void Dispose()
         {
+            if (m_lock != null)
+                m_lock.Dispose();
             if (m_mutex != null)
                 m_mutex.ReleaseMutex();
         }

@@ -80,13 +80,13 @@ namespace Evviria.PdfCompressor.GUI
 
 		/// <summary>
 		/// Auto-mode jobs are never startable or stoppable from here. A job counts as running
-		/// whenever its status is neither None nor Stopped.
+		/// whenever its status is neither None nor Stopped (nor Ready or Waiting, which the list shows as stopped).
 		/// </summary>
 		public bool IsStartable
 		{
 			get
 			{
-				return !IsAutoModeJob && (DisplayStatus == JobDisplayStatus.None || DisplayStatus == JobDisplayStatus.Stopped);
+				return !IsAutoModeJob && (DisplayStatus == JobDisplayStatus.None || DisplayStatus == JobDisplayStatus.Stopped || DisplayStatus == JobDisplayStatus.Ready || DisplayStatus == JobDisplayStatus.Waiting);
 			}
 		}
 
@@ -94,7 +94,7 @@ namespace Evviria.PdfCompressor.GUI
 		{
 			get
 			{
-				return !IsAutoModeJob && (DisplayStatus != JobDisplayStatus.None && DisplayStatus != JobDisplayStatus.Stopped);
+				return !IsAutoModeJob && (DisplayStatus != JobDisplayStatus.None && DisplayStatus != JobDisplayStatus.Stopped && DisplayStatus != JobDisplayStatus.Ready && DisplayStatus != JobDisplayStatus.Waiting);
 			}
 		}
 

@@ -1216,9 +1216,9 @@ namespace Evviria.PdfCompressor.GUI
             List<JobIdentifier> jobIdentifiers = new List<JobIdentifier>();
             foreach (JobData job in _jobEntryList)
             {
-                // Only jobs in the Unknown or Stopped state are collected, so running or stopping
+                // Only jobs in the Unknown or a not-started state (Stopped, Ready, Waiting) are collected, so running or stopping
                 // jobs are not started twice.
-                if (job.DisplayStatus == JobDisplayStatus.Unknown || job.DisplayStatus == JobDisplayStatus.Stopped)
+                if (job.DisplayStatus == JobDisplayStatus.Unknown || job.DisplayStatus == JobDisplayStatus.Stopped || job.DisplayStatus == JobDisplayStatus.Ready || job.DisplayStatus == JobDisplayStatus.Waiting)
                     jobIdentifiers.Add(job.JobId);
             }
             if (jobIdentifiers.Count > 0) StartJobs(jobIdentifiers);
@@ -1490,6 +1490,7 @@ namespace Evviria.PdfCompressor.GUI
                         DateTime nextCheckForUpdatesOn = DateTime.Now.AddMonths(1);
                         Settings.updateNext = (uint)JobProperties.LocalDateTimeToEpochSeconds(nextCheckForUpdatesOn);
                         Settings.SaveToRegistry();
+                        this.AutoInvoke(() => UpdateStatusBar(Res.Strings.CAP_READY));
 
                         if (mostRecentVersion > AssemblyUtils.EntryAssemblyFileVersion)
                         {

@@ -1051,7 +1051,8 @@ namespace Evviria.PdfCompressor.GUI
                 return;
             }
 
-            if ((jobData.DisplayStatus == JobDisplayStatus.Stopped) && this.CheckServiceRunning())
+            // Ready and Waiting are the not-started states the list shows as stopped.
+            if ((jobData.DisplayStatus == JobDisplayStatus.Stopped || jobData.DisplayStatus == JobDisplayStatus.Ready || jobData.DisplayStatus == JobDisplayStatus.Waiting) && this.CheckServiceRunning())
             {
                 string regKey = jobData.RegistryKey;
                 if (String.IsNullOrEmpty(regKey))

@@ -8,7 +8,8 @@ namespace Evviria.PdfCompressor.GUI
 {
     /// <summary>
     /// A key under HKEY_LOCAL_MACHINE whose values the settings, the jobs and the service share.
-    /// Every access opens the key anew, so values the service wrote meanwhile are seen.
+    /// Every access opens the key anew, so values the service wrote meanwhile are seen, and holds
+    /// the registry lock it shares with the service until the key is closed again.
     /// </summary>
     public class RegistryNode
     {
@@ -30,6 +31,7 @@ namespace Evviria.PdfCompressor.GUI
         {
             try
             {
+                using (RegistryLock.Hold())
                 using (RegistryKey regKey = Registry.LocalMachine.OpenSubKey(key, true))
                 {
                     return regKey == null ? null : new RegistryNode(key, true);
@@ -37,6 +39,7 @@ namespace Evviria.PdfCompressor.GUI
             }
             catch (Exception ex) when (!writable && (ex is System.Security.SecurityException || ex is UnauthorizedAccessException))
             {
+                using (RegistryLock.Hold())
                 using (RegistryKey regKey = Registry.LocalMachine.OpenSubKey(key, false))
                 {
                     return regKey == null ? null : new RegistryNode(key, false);
@@ -58,6 +61,7 @@ namespace Evviria.PdfCompressor.GUI
         public object Read(string name, Type type)
         {
             object val;
+            using (RegistryLock.Hold())
             using (RegistryKey regKey = Open())
             {
                 val = regKey.GetValue(name);
@@ -176,7 +180,8 @@ namespace Evviria.PdfCompressor.GUI
             }
             try
             {
-                using (RegistryKey regKey = Open())
+                using (RegistryLock.Hold())
+            using (RegistryKey regKey = Open())
                 {
                     regKey.SetValue(name, regValue, kind);
                 }
@@ -193,7 +198,8 @@ namespace Evviria.PdfCompressor.GUI
         {
             try
             {
-                using (RegistryKey regKey = Open())
+                using (RegistryLock.Hold())
+            using (RegistryKey regKey = Open())
                 {
                     regKey.DeleteValue(valueName, false);
                 }
@@ -208,6 +214,7 @@ namespace Evviria.PdfCompressor.GUI
         /// <summary>Whether a key (full path under HKLM) exists.</summary>
         public bool Exists(string key)
         {
+            using (RegistryLock.Hold())
             using (RegistryKey regKey = Registry.LocalMachine.OpenSubKey(key, false))
             {
                 return regKey != null;
@@ -219,6 +226,7 @@ namespace Evviria.PdfCompressor.GUI
         {
             try
             {
+                using (RegistryLock.Hold())
                 using (RegistryKey regKey = Registry.LocalMachine.CreateSubKey(key))
                 {
                     return regKey != null;

@@ -118,7 +118,8 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 			// as the other choice.
 			string initialDir = OpenExplorerPath.Get(this.textBoxBookmarkFolder.Text, JobProps.pathIn);
 			initialDir = MainForm.ShowFolderBrowserDialog(Strings.CAP_SELECT_INPUT_FOLDER, initialDir);
-			this.textBoxBookmarkFolder.Text = initialDir;
+			if (!string.IsNullOrEmpty(initialDir))
+				this.textBoxBookmarkFolder.Text = initialDir;
 		}
 
 		private void buttonBookmarkFileTemplateHelp_Click(object sender, EventArgs e)

@@ -62,12 +62,14 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 			radioButtonOtherDir.Checked = this.JobProps.embedOtherFileExtraDir;
 			this.textBoxOtherDir.Text       = this.JobProps.embedOtherFilePathIn;
 			radioButtonDirectory.Checked    = this.JobProps.embedOtherFileIsDir;
+			radioButtonFile.Checked         = !this.JobProps.embedOtherFileIsDir;
 			this.textBoxTemplateName.Text   = this.JobProps.embedOtherFileTemplate;
 			// This must be a valid index into the six relationship entries. The combo box is a
 			// DropDownList, so the stored number maps directly to the item order set in
 			// InitializeComponent.
 			this.comboBoxRelDoc.SelectedIndex = this.JobProps.embedOtherFileRelationship;
-			radioButtonMIMEType.Checked     = this.JobProps.embedOtherFileAutoMimetype;
+			radioButtonAutoDetect.Checked   = this.JobProps.embedOtherFileAutoMimetype;
+			radioButtonMIMEType.Checked     = !this.JobProps.embedOtherFileAutoMimetype;
 			this.textBoxMIMEType.Text       = this.JobProps.embedOtherFileMimetype;
 
 			_fileEmbedding =  this.JobProps.embedOtherFile;
@@ -96,7 +98,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 				this.JobProps.embedOtherFileIsDir = radioButtonDirectory.Checked;
 				this.JobProps.embedOtherFileTemplate = textBoxTemplateName.Text;
 				this.JobProps.embedOtherFileRelationship = comboBoxRelDoc.SelectedIndex;
-				this.JobProps.embedOtherFileAutoMimetype = radioButtonMIMEType.Checked;
+				this.JobProps.embedOtherFileAutoMimetype = radioButtonAutoDetect.Checked;
 				this.JobProps.embedOtherFileMimetype = textBoxMIMEType.Text;
 			}
 		}
@@ -166,7 +168,8 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 
 			string selectedDir = MainForm.ShowFolderBrowserDialog(Strings.CAP_SELECT_FILE_EMBEDDING_FOLDER, initialPath);
 
-			textBoxOtherDir.Text = selectedDir;
+			if (!string.IsNullOrEmpty(selectedDir))
+				textBoxOtherDir.Text = selectedDir;
 		}
 
 		/// <summary>
@@ -236,7 +239,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 				ValuesModified |= JobProps.embedOtherFileIsDir != radioButtonDirectory.Checked;
 				ValuesModified |= JobProps.embedOtherFileTemplate != textBoxTemplateName.Text;
 				ValuesModified |= JobProps.embedOtherFileRelationship != comboBoxRelDoc.SelectedIndex;
-				ValuesModified |= JobProps.embedOtherFileAutoMimetype != radioButtonMIMEType.Checked;
+				ValuesModified |= JobProps.embedOtherFileAutoMimetype != radioButtonAutoDetect.Checked;
 				ValuesModified |= JobProps.embedOtherFileMimetype != textBoxMIMEType.Text;
 			}
 		}

@@ -197,9 +197,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             textBoxOpenPassword.Text = JobProps.GetUncryptedPassword(JobProperties.PDF_PASS_INPUT_OPEN);
             textBoxPermissionsPassword.Text = JobProps.GetUncryptedPassword(JobProperties.PDF_PASS_INPUT_PERM);
             checkBoxInterpolateImages.Checked = JobProps.interpolate;
-            // The "error" option means keepXFA is true. These two assignments raise
-            // radioButtonXFA_CheckedChanged, which writes keepXFA back into the job while the
-            // dialog is loading.
+            // The "error" option means keepXFA is true.
             radioButtonErrorXFA.Checked = JobProps.keepXFA;
             radioButtonRemoveXFA.Checked = !JobProps.keepXFA;
             checkBoxCtrlCharMissingGlyphs.Checked = JobProps.removeControlChars;
@@ -312,8 +310,6 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             JobProps.SetEncryptedPassword(JobProperties.PDF_PASS_INPUT_OPEN, textBoxOpenPassword.Text);
             JobProps.SetEncryptedPassword(JobProperties.PDF_PASS_INPUT_PERM, textBoxPermissionsPassword.Text);
             JobProps.interpolate = checkBoxInterpolateImages.Checked;
-            // keepXFA is also written live by the radio handler, so the job can already hold the
-            // new value before this runs.
             JobProps.keepXFA = radioButtonErrorXFA.Checked;
             JobProps.removeControlChars = checkBoxCtrlCharMissingGlyphs.Checked;
             JobProps.removeInvisibleText = checkBoxRemoveHiddenText.Checked;
@@ -428,10 +424,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 
         private void radioButtonXFA_CheckedChanged(object sender, EventArgs e)
         {
-            // This writes into the job data at once, not just on OK. As a result, the keepXFA
-            // comparison in buttonOK_Click will always find it already equal, and Cancel does not
-            // undo it.
-            JobProps.keepXFA = radioButtonErrorXFA.Checked;
+            // keepXFA is written on OK (UpdateJobDataFromDialog), so buttonOK_Click sees the change.
         }
 
         protected override void RemoveRedundandControls()
@@ -572,8 +565,6 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             ValuesModified |= (JobProps.GetUncryptedPassword(JobProperties.PDF_PASS_INPUT_OPEN) != textBoxOpenPassword.Text);
             ValuesModified |= (JobProps.GetUncryptedPassword(JobProperties.PDF_PASS_INPUT_PERM) != textBoxPermissionsPassword.Text);
             ValuesModified |= JobProps.interpolate != checkBoxInterpolateImages.Checked;
-            // Because the radio handler already updates keepXFA, this comparison finds the two
-            // values equal.
             ValuesModified |= JobProps.keepXFA != radioButtonErrorXFA.Checked;
             ValuesModified |= JobProps.removeControlChars != checkBoxCtrlCharMissingGlyphs.Checked;
             ValuesModified |= JobProps.removeInvisibleText != checkBoxRemoveHiddenText.Checked;

@@ -141,6 +141,21 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 
 		private void UpdateListViewBornDigitalFormats()
 		{
+			// The born-digital formats are listed only while the born-digital component is
+			// installed; the save rebuilds formatsIn from the listed items.
+			ListViewItem[] items = { listViewItemMsWord, listViewItemMsExcel, listViewItemMsPowerPoint, listViewItemEMail,
+				listViewItemMsProject, listViewItemMsVisio, listViewItemLibreOfficeWriter, listViewItemLibreOfficeCalc,
+				listViewItemLibreOfficeImpress, listViewItemTextFiles, listViewItemHtml, listViewItemHwp };
+			foreach (ListViewItem item in items)
+			{
+				if (!Engine.InstallerInfo.IsBornDigitalInstalled)
+					listViewInputFormats.Items.Remove(item);
+				else if (item.ListView == null)
+				{
+					listViewInputFormats.Items.Add(item);
+					item.Group = listViewGroupBornDigital;
+				}
+			}
 		}
 
 		private void listViewImageFormats_EnabledChanged(object sender, EventArgs e)
@@ -268,7 +283,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 			}
 
 			// The mask is rebuilt only from the items in the list. Any stored bit without a listed
-			// item, including 0x40, is therefore dropped on save.
+			// item, including 0x40 (expanded into the listed office items on load), is dropped.
 			JobProps.formatsIn = (uint)mask;
 		}
 		#endregion
@@ -847,6 +862,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 			this.textBoxSeconds.TabIndex = 1;
 			this.textBoxSeconds.Text = "1";
 			this.textBoxSeconds.Value = 1;
+			this.textBoxSeconds.Validating += new System.ComponentModel.CancelEventHandler(this.textBoxSeconds_Validating);
 			// 
 			// labelSeconds
 			// 

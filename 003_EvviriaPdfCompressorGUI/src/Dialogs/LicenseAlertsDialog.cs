@@ -93,7 +93,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             criteria.Controls.Add(Row(numericDaysRemaining, Caption("CAP_DAYS")));
             criteria.Controls.Add(checkBoxSinceLast);
             criteria.Controls.Add(Row(numericSinceLast, comboBoxSinceLastUnit));
-            GroupBox groupCriteria = new GroupBox { Text = "CAP_ALERT_CRITERIA", AutoSize = true, Dock = DockStyle.Top };
+            GroupBox groupCriteria = new GroupBox { Text = "CAP_ALERT_CRITERIA", Height = 140, Dock = DockStyle.Top };
             groupCriteria.Controls.Add(criteria);
 
             checkBoxDisplay = new CheckBox { Text = "CAP_DISPLAY_ALERTS_ON_SCREEN", AutoSize = true };
@@ -112,7 +112,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             methods.Controls.Add(new Label());
             methods.Controls.Add(Caption("CAP_NUM_SECONDS_CHECKS"));
             methods.Controls.Add(numericPolling);
-            GroupBox groupMethods = new GroupBox { Text = "CAP_GRP_ALERT_METHODS", AutoSize = true, Dock = DockStyle.Top };
+            GroupBox groupMethods = new GroupBox { Text = "CAP_GRP_ALERT_METHODS", Height = 140, Dock = DockStyle.Top };
             groupMethods.Controls.Add(methods);
 
             TabPage pageCriteria = new TabPage("CAP_TAB_LICENSE_ALERTS") { AutoScroll = true };

@@ -114,7 +114,8 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 			// alternative starting point.
 			string folder = Evviria.PdfCompressor.GUI.Utils.OpenExplorerPath.Get(this.textBoxMetadataFolder.Text, this.JobProps.pathIn);
 			folder = MainForm.ShowFolderBrowserDialog(Strings.CAP_SELECT_INPUT_FOLDER, folder);
-			this.textBoxMetadataFolder.Text = folder;
+			if (!string.IsNullOrEmpty(folder))
+				this.textBoxMetadataFolder.Text = folder;
 		}
 
 		private void buttonMetadataFileTeplateHelp_Click(object sender, EventArgs e)

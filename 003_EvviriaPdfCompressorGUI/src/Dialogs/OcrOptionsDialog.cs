@@ -247,7 +247,12 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             checkBoxFailureDeleteEmpty.Checked = JobProps.cleanOcrErr;
 
             EnableDisableControls();
+            _zonesAtLoad = string.Join("\n", JobProps.ocrZones);
         }
+
+        // The zones as loaded: zone edits go straight into JobProps.ocrZones, so buttonOK_Click
+        // compares the list with this text.
+        private string _zonesAtLoad;
 
         protected override void UpdateJobDataFromDialog()
         {
@@ -368,7 +373,8 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             // current text, the job's output path, and its input path, in that order.
             string textBoxText = OpenExplorerPath.Get(new string[] { textBoxOcrOutputFolder.Text, JobProps.pathOut, JobProps.pathIn });
             string folderName = MainForm.ShowFolderBrowserDialog(Strings.CAP_SELECT_OUTPUT_FOLDER, textBoxText);
-            textBoxOcrOutputFolder.Text = folderName;
+            if (!string.IsNullOrEmpty(folderName))
+                textBoxOcrOutputFolder.Text = folderName;
         }
 
         private void textBoxOcrErrorMoveFolder_Validating(object sender, CancelEventArgs e)
@@ -380,7 +386,8 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
         {
             string textBoxText = OpenExplorerPath.Get(new string[] { textBoxOcrErrorMoveFolder.Text, JobProps.pathOut, JobProps.pathIn });
             string folderName = MainForm.ShowFolderBrowserDialog(Strings.CAP_SELECT_FAILURE_FOLDER, textBoxText);
-            textBoxOcrErrorMoveFolder.Text = folderName;
+            if (!string.IsNullOrEmpty(folderName))
+                textBoxOcrErrorMoveFolder.Text = folderName;
         }
 
         #region Zonal OCR
@@ -770,6 +777,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             ValuesModified |= JobProps.pathOcrErr != textBoxOcrErrorMoveFolder.Text;
             ValuesModified |= (JobProps.ovwrtOcrErr != checkBoxFailureOverwrite.Checked);
             ValuesModified |= (JobProps.cleanOcrErr != checkBoxFailureDeleteEmpty.Checked);
+            ValuesModified |= string.Join("\n", JobProps.ocrZones) != _zonesAtLoad;
         }
 
         /// <summary>

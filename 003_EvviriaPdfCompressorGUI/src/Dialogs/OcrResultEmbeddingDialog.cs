@@ -131,7 +131,8 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             // the other candidate.
             string startUpPath = OpenExplorerPath.Get(new[] { textBoxOcrResultFolder.Text, JobProps.pathIn });
             startUpPath = MainForm.ShowFolderBrowserDialog(Strings.CAP_SELECT_INPUT_FOLDER, startUpPath);
-            textBoxOcrResultFolder.Text = startUpPath;
+            if (!string.IsNullOrEmpty(startUpPath))
+                textBoxOcrResultFolder.Text = startUpPath;
         }
 
         private void buttonOcrResultFileTemplateHelp_Click(object sender, EventArgs e)

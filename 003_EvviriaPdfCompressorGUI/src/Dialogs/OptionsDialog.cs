@@ -616,7 +616,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
         /// </summary>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
-            base.OnClosed(e);
+            base.OnFormClosed(e);
             IsClosed = true;
         }
         #endregion

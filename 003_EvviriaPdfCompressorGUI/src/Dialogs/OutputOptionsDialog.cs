@@ -698,8 +698,10 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
                     JobProps.initialZoom = -3; // FitHeight
                     break;
                 case 5:
-                    // Dropdown index 5 is saved as -5.
-                    JobProps.initialZoom = -5;
+                    // Dropdown index 5 is saved as -5, unless the job already holds one of the
+                    // fit-visible values -4 to -6 that load into it.
+                    if (JobProps.initialZoom > -4 || JobProps.initialZoom < -6)
+                        JobProps.initialZoom = -5;
                     break;
                 default: // In-between zoom factors are listed after index value 5
                     // Indices 6 and above map to _mapInitialZoom, so index 6 gives 25.
@@ -835,7 +837,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
                 MessageBox.Show(this, Strings.MSG_WARN_PDF_SECURITY_NO_PASSWORD,
                                 Res.PRODUCTNAME, MessageBoxButtons.OK,
                                 MessageBoxIcon.Exclamation);
-                return true;
+                return false;
             }
 
             
@@ -1180,7 +1182,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
                     ValuesModified |= (JobProps.initialZoom != -3);
                     break;
                 case 5:
-                    ValuesModified |= (JobProps.initialZoom != -5);
+                    ValuesModified |= (JobProps.initialZoom > -4 || JobProps.initialZoom < -6);
                     break;
                 default: // In-between zoom factors are listed after index value 5
                     ValuesModified |= (JobProps.initialZoom != _mapInitialZoom[comboBoxMagnification.SelectedIndex - ZOOM_STEP_OFFSET]);

@@ -181,7 +181,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             checkBoxSplitUponBarcode_CheckedChanged(null, null);
             checkBoxFileRenamingTemplate_CheckedChanged(null, null);
 
-            buttonEmailOptions.Visible = false;
+            buttonEmailOptions.Visible = JobProps.HasEmailInput;
 
             SuspendModificationEvents = false;
 
@@ -675,6 +675,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             this.textBoxNumPages.TabIndex = 1;
             this.textBoxNumPages.Text = "1";
             this.textBoxNumPages.Value = 1;
+            this.textBoxNumPages.TextChanged += new System.EventHandler(this.textBoxNumPages_TextChanged);
             // 
             // labelPages
             // 

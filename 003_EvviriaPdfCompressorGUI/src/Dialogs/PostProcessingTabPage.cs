@@ -249,7 +249,8 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 			// then the job's input folder.
 			string currentPathIn = OpenExplorerPath.Get(new string[] { textBoxSuccessMoveFolder.Text, JobProps.pathIn });
 			string newPathOut = MainForm.ShowFolderBrowserDialog(Strings.CAP_SELECT_SUCCESS_FOLDER, currentPathIn);
-			textBoxSuccessMoveFolder.Text = newPathOut;
+			if (!string.IsNullOrEmpty(newPathOut))
+				textBoxSuccessMoveFolder.Text = newPathOut;
 		}
 
 		private void checkBoxSuccessOverwrite_CheckedChanged(object sender, EventArgs e)
@@ -290,7 +291,8 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 		{
 			string currentPathErr = OpenExplorerPath.Get(new string[] { textBoxFailureMoveFolder.Text, JobProps.pathIn });
 			string newPathErr = MainForm.ShowFolderBrowserDialog(Strings.CAP_SELECT_FAILURE_FOLDER, currentPathErr);
-			textBoxFailureMoveFolder.Text = newPathErr;
+			if (!string.IsNullOrEmpty(newPathErr))
+				textBoxFailureMoveFolder.Text = newPathErr;
 		}
 
 		private void checkBoxFailureOverwrite_CheckedChanged(object sender, EventArgs e)

@@ -41,6 +41,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
         protected override void UpdateDialogFromJobData()
         {
             radioButtonOtherDir.Checked = JobProps.embedZUGFeRDExtraDir;
+            radioButtonGeneralInput.Checked = !JobProps.embedZUGFeRDExtraDir;
             textBoxOtherDir.Text = JobProps.embedZUGFeRDPathIn;
             textBoxTemplateName.Text = JobProps.embedZUGFeRDTemplate;
             // Embedding counts as active only when the job asks for it and also produces PDF/A-3
@@ -94,7 +95,8 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             string defaultPath = OpenExplorerPath.Get(new string[]{textBoxOtherDir.Text, JobProps.pathIn});
             string pathIn = MainForm.ShowFolderBrowserDialog(Strings.CAP_SELECT_FILE_EMBEDDING_FOLDER, defaultPath);
 
-            textBoxOtherDir.Text = pathIn;
+            if (!string.IsNullOrEmpty(pathIn))
+                textBoxOtherDir.Text = pathIn;
         }
 
         private void buttonTemplateHelp_Click(object sender, System.EventArgs e)

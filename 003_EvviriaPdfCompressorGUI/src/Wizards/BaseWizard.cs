@@ -17,7 +17,7 @@ namespace Evviria.PdfCompressor.GUI.Wizards
     protected List<BaseWizardPage> Pages { get; private set; }
 
     private int _currentIndex;
-    private bool _dontClose;
+    protected bool _dontClose;
     private const char SuccessfulStatusChar = '✓';
     private const char WarningStatusChar = '⚠';
 
@@ -165,6 +165,8 @@ namespace Evviria.PdfCompressor.GUI.Wizards
     public void buttonFinish_Click(object sender, System.EventArgs e)
     {
       UpdateJobDataFromDialog();
+      // Set after the check: Mono closes a form for a button's own DialogResult before its Click.
+      if (!_dontClose) DialogResult = DialogResult.OK;
     }
 
     public void buttonCancel_Click(object sender, System.EventArgs e)

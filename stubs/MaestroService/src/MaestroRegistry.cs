@@ -6,10 +6,9 @@
 // /etc/mono/registry) while it opens, reads or writes and closes a key, and keeps no key open afterwards.
 namespace Evviria.MaestroService
 {
+    using Evviria.PdfCompressor.GUI;
     using Microsoft.Win32;
     using System;
-    using System.IO;
-    using System.Threading;
 
     /// <summary>
     /// Registry access of the service stand-in, serialised with the other processes through the shared lock file.
@@ -22,69 +21,15 @@ namespace Evviria.MaestroService
         public const string REG_NAME_KEY = @"Software\Evviria\Maestro";
 
         /// <summary>
-        /// The name of the lock file in the registry folder.
-        /// </summary>
-        public const string LOCK_FILE_NAME = "evviria-registry.lock";
-
-        /// <summary>
-        /// How long to wait for the lock before giving up.
-        /// </summary>
-        private static readonly TimeSpan LockTimeout = TimeSpan.FromSeconds(30);
-
-        /// <summary>
-        /// Serialises the threads of this process; the file lock does not, since fcntl locks belong to the process.
-        /// </summary>
-        private static readonly object ProcessLock = new object();
-
-        /// <summary>
-        /// The open lock file while the lock is held.
-        /// </summary>
-        private static FileStream lockFile;
-
-        /// <summary>
-        /// How deep the current thread has entered <see cref="Locked"/>.
-        /// </summary>
-        private static int depth;
-
-        /// <summary>
-        /// Gets the path of the shared lock file.
-        /// </summary>
-        public static string LockFilePath
-        {
-            get
-            {
-                string registryPath = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
-                return Path.Combine(string.IsNullOrEmpty(registryPath) ? "/etc/mono/registry" : registryPath, LOCK_FILE_NAME);
-            }
-        }
-
-        /// <summary>
-        /// Runs an action while holding the shared lock. Keys the action opens must be closed before it returns.
+        /// Runs an action while holding the shared lock (RegistryLock, which the GUI uses too). Keys the action
+        /// opens must be closed before it returns.
         /// </summary>
         /// <param name="action">the registry work.</param>
         public static void Locked(Action action)
         {
-            lock (ProcessLock)
+            using (RegistryLock.Hold())
             {
-                if (depth == 0)
-                {
-                    AcquireFileLock();
-                }
-
-                depth++;
-                try
-                {
-                    action();
-                }
-                finally
-                {
-                    if (--depth == 0)
-                    {
-                        lockFile.Unlock(0, 1);
-                        lockFile.Dispose();
-                        lockFile = null;
-                    }
-                }
+                action();
             }
         }
 
@@ -137,35 +82,6 @@ namespace Evviria.MaestroService
             }
 
             return ids;
-        }
-
-        /// <summary>
-        /// Takes the file lock, waiting while another process holds it.
-        /// </summary>
-        private static void AcquireFileLock()
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(LockFilePath));
-            FileStream file = new FileStream(LockFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
-            DateTime start = DateTime.UtcNow;
-            while (true)
-            {
-                try
-                {
-                    file.Lock(0, 1);
-                    lockFile = file;
-                    return;
-                }
-                catch (IOException)
-                {
-                    if (DateTime.UtcNow - start > LockTimeout)
-                    {
-                        file.Dispose();
-                        throw;
-                    }
-
-                    Thread.Sleep(10);
-                }
-            }
         }
     }
 }

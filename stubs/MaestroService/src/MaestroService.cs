@@ -147,6 +147,7 @@ namespace Evviria.MaestroService
         /// <summary>
         /// Acts on each job's "status": a job to run is refused without a valid licence. It gets the licence
         /// error with a newer timestamp, stays stopped (srvStat 0, status 0) and the GUI is told InvalidLicense.
+        /// A job to stop ends as stopped (srvStat 0).
         /// </summary>
         private void UpdateJobs()
         {
@@ -159,7 +160,25 @@ namespace Evviria.MaestroService
                     {
                         using (RegistryKey job = root.OpenSubKey("ID " + id, true))
                         {
-                            if (job == null || MaestroRegistry.ReadInt(job, "status", PDF_STAT_GUI_STOPPED) != PDF_STAT_GUI_RUNNING)
+                            if (job == null)
+                            {
+                                continue;
+                            }
+
+                            if (MaestroRegistry.ReadInt(job, "status", PDF_STAT_GUI_STOPPED) != PDF_STAT_GUI_RUNNING)
+                            {
+                                // A job the GUI stops ends as stopped.
+                                if (MaestroRegistry.ReadInt(job, "srvStat", PDF_STAT_SRV_STOPPED) != PDF_STAT_SRV_STOPPED)
+                                {
+                                    job.SetValue("srvStat", PDF_STAT_SRV_STOPPED);
+                                    Program.Log("job ID " + id + " stopped");
+                                }
+
+                                continue;
+                            }
+
+                            // A job that runs already goes on; a start is what the licence gates.
+                            if (MaestroRegistry.ReadInt(job, "srvStat", PDF_STAT_SRV_STOPPED) != PDF_STAT_SRV_STOPPED)
                             {
                                 continue;
                             }
@@ -261,10 +280,8 @@ namespace Evviria.MaestroService
         /// </summary>
         private void MarkStopped(RegistryKey root)
         {
-            if (MaestroRegistry.ReadInt(root, "autoModeStatus", PDF_AUTO_MODE_STAT_STOPPED) != PDF_AUTO_MODE_STAT_STOPPED)
-            {
-                root.SetValue("autoModeStatus", PDF_AUTO_MODE_STAT_STOPPED);
-            }
+            // The service owns the value: the GUI requests a start or stop only once it finds it.
+            root.SetValue("autoModeStatus", PDF_AUTO_MODE_STAT_STOPPED);
 
             foreach (int id in MaestroRegistry.ReadJobIds(root))
             {

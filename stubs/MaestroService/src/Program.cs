@@ -6,6 +6,7 @@
 // service manager hands them to a service. Ctrl+C stops it like STOP.
 namespace Evviria.MaestroService
 {
+    using Evviria.PdfCompressor.GUI;
     using System;
     using System.Collections.Concurrent;
     using System.IO;
@@ -66,7 +67,7 @@ namespace Evviria.MaestroService
 
             MaestroService service = new MaestroService();
             service.Startup();
-            Log("started on 127.0.0.1:" + port + ", registry lock " + MaestroRegistry.LockFilePath);
+            Log("started on 127.0.0.1:" + port + ", registry lock " + RegistryLock.LockFilePath);
 
             Thread worker = new Thread(() => Work(service));
             worker.Start();

@@ -85,7 +85,7 @@ namespace Evviria.PdfCompressor.GUI.ImportWizard.Pages
             // buttonImport
             //
             buttonStart.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            buttonStart.DialogResult = System.Windows.Forms.DialogResult.OK;
+            buttonStart.DialogResult = System.Windows.Forms.DialogResult.None;
             buttonStart.Location = new System.Drawing.Point(423, 13);
             buttonStart.Name = "buttonImport";
             buttonStart.Size = new System.Drawing.Size(78, 26);

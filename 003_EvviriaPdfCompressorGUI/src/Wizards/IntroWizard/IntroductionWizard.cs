@@ -37,7 +37,7 @@ namespace Evviria.PdfCompressor.GUI.Wizards.IntroWizard
         }
 
         /// <summary>
-        /// Finish and Cancel carry DialogResults that close the dialog, so they are disabled while
+        /// Finish and Cancel close the dialog, so they are disabled while
         /// work runs.
         /// </summary>
         public override void StartProcessing()
@@ -61,8 +61,8 @@ namespace Evviria.PdfCompressor.GUI.Wizards.IntroWizard
         {
             System.Windows.Forms.Button buttonRun = new System.Windows.Forms.Button();
             buttonRun.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            // Yes instead of OK lets the caller tell Run apart from Finish when the dialog closes.
-            buttonRun.DialogResult = System.Windows.Forms.DialogResult.Yes;
+            // The handler sets Yes instead of OK, so the caller tells Run apart from Finish.
+            buttonRun.DialogResult = System.Windows.Forms.DialogResult.None;
             buttonRun.Location = new System.Drawing.Point(507, 13);
             buttonRun.Name = "buttonRun";
             buttonRun.Size = new System.Drawing.Size(78, 26);
@@ -75,14 +75,15 @@ namespace Evviria.PdfCompressor.GUI.Wizards.IntroWizard
 
         private void buttonRun_Click(object sender, EventArgs e)
         {
-            // Copies the page values into the job data before the dialog closes with Yes.
+            // Copies the page values into the job data; the dialog closes with Yes only if they pass.
             UpdateJobDataFromDialog();
+            if (!_dontClose) DialogResult = System.Windows.Forms.DialogResult.Yes;
         }
         
         private void AddFinishButton()
         {
             buttonFinish.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            buttonFinish.DialogResult = System.Windows.Forms.DialogResult.OK;
+            buttonFinish.DialogResult = System.Windows.Forms.DialogResult.None;
             // Buttons are 78 wide: Finish at 423, Run at 507, Cancel at 604. Tab order is Cancel
             // 12, Finish 13, Run 14.
             buttonFinish.Location = new System.Drawing.Point(423, 13);

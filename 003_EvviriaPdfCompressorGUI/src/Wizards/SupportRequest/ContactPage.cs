@@ -31,7 +31,7 @@ namespace Evviria.PdfCompressor.GUI.Wizards.SupportRequest
             textBoxPhone = new TextBox { Width = 280, Text = data.Phone ?? string.Empty };
             textBoxCustomer = new TextBox { Width = 280, Text = data.Customer ?? string.Empty };
 
-            TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, Dock = DockStyle.Fill, AutoScroll = true };
+            TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, Dock = DockStyle.Top, AutoSize = true };
             AddRow(table, CaptionManager.GetCaption("STR_NAME"), textBoxName);
             AddRow(table, CaptionManager.GetCaption("STR_COMPANY"), textBoxCompany);
             AddRow(table, CaptionManager.GetCaption("STR_EMAIL"), textBoxEmail);
