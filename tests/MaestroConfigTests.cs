@@ -193,7 +193,8 @@ namespace Evviria.Tests
                     {
                         foreach (Form open in Application.OpenForms)
                         {
-                            if (open != form)
+                            // Only the modal box: forms other tests left open are not this test's.
+                            if (open != form && open.Modal)
                             {
                                 reported = open.Text;
                                 open.Close();

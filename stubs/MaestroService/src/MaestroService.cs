@@ -122,6 +122,8 @@ namespace Evviria.MaestroService
                     break;
                 case PDF_CMD_IMPORT:
                     this.ReportRootError("License import failed: the license could not be validated. No license has been installed.");
+                    // The GUI waits for the licence status after an import, changed or not.
+                    this.SendHostCommand(HOST_CMD_LICENSE_STATUS_CHANGED);
                     break;
                 case PDF_CMD_EMAIL:
                     new LicenseAlertMail().Send();
@@ -271,6 +273,18 @@ namespace Evviria.MaestroService
                     root.SetValue("lastError", message);
                     MaestroRegistry.WriteNewerTimestamp(root, "lastErrorTimestamp");
                     Program.Log(message);
+                }
+            });
+        }
+
+        private void SendHostCommand(int command)
+        {
+            MaestroRegistry.Locked(() =>
+            {
+                using (RegistryKey root = Registry.LocalMachine.CreateSubKey(MaestroRegistry.REG_NAME_KEY))
+                {
+                    root.SetValue("cmd", command);
+                    MaestroRegistry.WriteNewerTimestamp(root, "cmdTimestamp");
                 }
             });
         }
