@@ -181,9 +181,20 @@ namespace Evviria.Tests
                     Gui.Field<CheckBox>(d, "checkBoxSameAsInput").Checked = true;
                     // The input's FTP site is not set up: it can't be shared.
                     Refused(Gui.Field<Button>(d, "buttonOk"), d, "MSG_FTP_USE_SAME_WARN");
-                    Gui.Field<CheckBox>(d, "checkBoxSameAsInput").Checked = false;
-                    Gui.Field<TextBox>(d, "textBoxHost").Text = "out.example.org";
-                    Gui.Field<CheckBox>(d, "checkBoxAnonymous").Checked = true;
+                });
+                Dialog<FtpOptionsDialog>(Page<InputTabPage>(), "buttonFtpInputOptions", d =>
+                {
+                    Gui.Field<CheckBox>(d, "checkBoxActivated").Checked = true;
+                    Gui.Field<TextBox>(d, "textBoxHost").Text = "in.example.org";
+                    Gui.Field<NumericUpDown>(d, "numericPort").Value = 2121;
+                    Gui.Field<TextBox>(d, "textBoxUsername").Text = "scanner";
+                    Gui.Field<TextBox>(d, "textBoxPassword").Text = "pw2";
+                    Gui.Field<Button>(d, "buttonOk").PerformClick();
+                });
+                Dialog<FtpOptionsDialog>(Page<OutputTabPage>(), "buttonFtpOutputOptions", d =>
+                {
+                    Gui.Field<CheckBox>(d, "checkBoxActivated").Checked = true;
+                    Gui.Field<CheckBox>(d, "checkBoxSameAsInput").Checked = true;
                     Gui.Field<Button>(d, "buttonOk").PerformClick();
                 });
                 Gui.Field<Button>(properties, "buttonOK").PerformClick();
@@ -195,7 +206,10 @@ namespace Evviria.Tests
                 Assert.Equal(1, Stored(job, "needOpenPass"));
                 Assert.Equal(0, Stored(job, "emailAttConversion"));
                 Assert.Equal(55, Stored(job, "jpegQuality"));
-                Assert.Equal("out.example.org", Stored(job, "ftpOutHost"));
+                // The output connects to the input's site.
+                Assert.Equal("in.example.org", Stored(job, "ftpOutHost"));
+                Assert.Equal("scanner", Stored(job, "ftpOutUsername"));
+                Assert.Equal(2121, Stored(job, "ftpOutPort"));
 
                 Reopen();
                 page = Page<OutputTabPage>();

@@ -44,7 +44,8 @@ namespace Evviria.Tests
                             shown = Gui.Field<TextBox>(d, "textBoxSeconds").Text + " " + Gui.Field<ComboBox>(d, "comboBoxLogLevel").SelectedIndex + " "
                                 + Gui.Field<ComboBox>(d, "comboBoxLanguage").SelectedIndex + " " + Gui.Field<CheckBox>(d, "checkBoxJobListLogging").Checked + " "
                                 + Gui.Field<TextBox>(d, "textBoxMaxConversionSeconds").Text + " " + Gui.Field<RadioButton>(d, "radioButtonName").Checked;
-                            Gui.Field<TextBox>(d, "textBoxSeconds").Text = "5000000000";
+                            // More seconds than fit the interval stored in milliseconds.
+                            Gui.Field<TextBox>(d, "textBoxSeconds").Text = "3000000";
                             Gui.Field<Button>(d, "buttonOK").PerformClick();
                         })
                         .OnMessage(text => refusal = text)
@@ -59,7 +60,7 @@ namespace Evviria.Tests
                     // Shown as the registry holds them: 15 s, Warning, German, logging on (configuration),
                     // 600 s per conversion (service), drag-and-drop jobs named after the file (miscellaneous).
                     Assert.Equal("15 2 2 True 600 True", shown);
-                    Assert.Equal(string.Format(Gui.Text("WARN_NOT_VALID_VALUE"), "\"" + Gui.Text("CAP_SECONDS").Trim(':') + "\""), refusal);
+                    Assert.Equal(string.Format(Gui.Text("MSG_OUT_OF_RANGE_GENERIC_MAX"), "\"" + Gui.Text("CAP_SECONDS").Trim(':') + "\"", (int.MaxValue / 1000).ToString("N0")), refusal);
                     Assert.Equal(30000, Setting("polling"));
                     Assert.Equal(2, Setting("logLevel"));
                     Assert.True(WaitFor(() => log.Contains("command 140")));

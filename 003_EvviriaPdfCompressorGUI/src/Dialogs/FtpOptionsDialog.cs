@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Evviria.Common.Utilities.UI;
@@ -53,57 +54,42 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 
         private void InitializeComponent()
         {
-            checkBoxActivated = new CheckBox { Text = _type == DialogType.Input ? "CAP_CHK_INPUT_FTP" : "CAP_CHK_OUTPUT_FTP", AutoSize = true };
-            checkBoxSameAsInput = new CheckBox { Text = "CAP_CHK_FTP_USE_SAME_OPTIONS", AutoSize = true, Visible = _type == DialogType.Output };
-            textBoxHost = new TextBox { Width = 220 };
-            numericPort = new NumericUpDown { Minimum = 1, Maximum = 65535, Width = 80 };
-            textBoxDefaultFolder = new TextBox { Width = 220 };
-            numericTimeout = new NumericUpDown { Minimum = 0, Maximum = 3600, Width = 80 };
-            numericDisconnect = new NumericUpDown { Minimum = 0, Maximum = 86400, Width = 80 };
-            checkBoxFtps = new CheckBox { Text = "CAP_CHK_FTP_USE_FTPS", AutoSize = true };
-            checkBoxSshFtp = new CheckBox { Text = "CAP_CHK_FTP_USE_SSHFTP", AutoSize = true };
-            checkBoxPassive = new CheckBox { Text = "CAP_CHK_FTP_USE_PASSIVE_TRANSFERS", AutoSize = true };
-            checkBoxAnonymous = new CheckBox { Text = "CAP_CHK_FTP_USE_ANON_LOGIN", AutoSize = true };
-            textBoxUsername = new TextBox { Width = 220 };
-            textBoxPassword = new TextBox { Width = 220, UseSystemPasswordChar = true };
+            checkBoxActivated = new CheckBox { Text = _type == DialogType.Input ? "CAP_CHK_INPUT_FTP" : "CAP_CHK_OUTPUT_FTP", Location = new Point(12, 12), Size = new Size(376, 20) };
+            checkBoxSameAsInput = new CheckBox { Text = "CAP_CHK_FTP_USE_SAME_OPTIONS", Location = new Point(12, 36), Size = new Size(376, 20), Visible = _type == DialogType.Output };
+            textBoxHost = new TextBox { Location = new Point(120, 22), Size = new Size(240, 20) };
+            numericPort = new NumericUpDown { Minimum = 1, Maximum = 65535, Location = new Point(120, 48), Size = new Size(80, 20) };
+            textBoxDefaultFolder = new TextBox { Location = new Point(120, 74), Size = new Size(240, 20) };
+            numericTimeout = new NumericUpDown { Minimum = 0, Maximum = 3600, Location = new Point(120, 100), Size = new Size(80, 20) };
+            numericDisconnect = new NumericUpDown { Minimum = 0, Maximum = 86400, Location = new Point(120, 126), Size = new Size(80, 20) };
+            checkBoxFtps = new CheckBox { Text = "CAP_CHK_FTP_USE_FTPS", Location = new Point(10, 152), Size = new Size(350, 20) };
+            checkBoxSshFtp = new CheckBox { Text = "CAP_CHK_FTP_USE_SSHFTP", Location = new Point(10, 174), Size = new Size(350, 20) };
+            checkBoxPassive = new CheckBox { Text = "CAP_CHK_FTP_USE_PASSIVE_TRANSFERS", Location = new Point(10, 196), Size = new Size(350, 20) };
+            checkBoxAnonymous = new CheckBox { Text = "CAP_CHK_FTP_USE_ANON_LOGIN", Location = new Point(10, 20), Size = new Size(350, 20) };
+            textBoxUsername = new TextBox { Location = new Point(120, 46), Size = new Size(240, 20) };
+            textBoxPassword = new TextBox { Location = new Point(120, 72), Size = new Size(240, 20), UseSystemPasswordChar = true };
 
-            TableLayoutPanel site = NewTable();
-            AddRow(site, "CAP_FTP_HOST", textBoxHost);
-            AddRow(site, "CAP_FTP_PORT", numericPort);
-            AddRow(site, "CAP_FTP_DEFAULT_FOLDER", textBoxDefaultFolder);
-            AddRow(site, "CAP_FTP_TIMEOUT", Seconds(numericTimeout));
-            AddRow(site, "CAP_FTP_DISCONNECT", Seconds(numericDisconnect));
-            AddRow(site, null, checkBoxFtps);
-            AddRow(site, null, checkBoxSshFtp);
-            AddRow(site, null, checkBoxPassive);
-            groupBoxSite = new GroupBox { Text = "CAP_GRP_FTP_SITE_PROPERTIES", AutoSize = true, Dock = DockStyle.Fill };
-            groupBoxSite.Controls.Add(site);
+            groupBoxSite = new GroupBox { Text = "CAP_GRP_FTP_SITE_PROPERTIES", Location = new Point(12, 62), Size = new Size(376, 224) };
+            groupBoxSite.Controls.AddRange(new Control[] {
+                NewLabel("CAP_FTP_HOST", 10, 25), textBoxHost,
+                NewLabel("CAP_FTP_PORT", 10, 51), numericPort,
+                NewLabel("CAP_FTP_DEFAULT_FOLDER", 10, 77), textBoxDefaultFolder,
+                NewLabel("CAP_FTP_TIMEOUT", 10, 103), numericTimeout, NewLabel("CAP_FTP_SECONDS", 206, 103),
+                NewLabel("CAP_FTP_DISCONNECT", 10, 129), numericDisconnect, NewLabel("CAP_FTP_SECONDS", 206, 129),
+                checkBoxFtps, checkBoxSshFtp, checkBoxPassive });
 
-            TableLayoutPanel login = NewTable();
-            AddRow(login, null, checkBoxAnonymous);
-            AddRow(login, "CAP_FTP_USERNAME", textBoxUsername);
-            AddRow(login, "CAP_FTP_PASSWORD", textBoxPassword);
-            groupBoxLogin = new GroupBox { Text = "CAP_GRP_FTP_LOGIN", AutoSize = true, Dock = DockStyle.Fill };
-            groupBoxLogin.Controls.Add(login);
+            groupBoxLogin = new GroupBox { Text = "CAP_GRP_FTP_LOGIN", Location = new Point(12, 294), Size = new Size(376, 104) };
+            groupBoxLogin.Controls.AddRange(new Control[] {
+                checkBoxAnonymous,
+                NewLabel("CAP_FTP_USERNAME", 10, 49), textBoxUsername,
+                NewLabel("CAP_FTP_PASSWORD", 10, 75), textBoxPassword });
 
-            buttonOk = new Button { Text = "CAP_BTN_FTP_OK", DialogResult = DialogResult.OK, AutoSize = true };
-            buttonCancel = new Button { Text = "CAP_BTN_FTP_CANCEL", DialogResult = DialogResult.Cancel, AutoSize = true };
-            FlowLayoutPanel buttons = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, AutoSize = true, Dock = DockStyle.Fill };
-            buttons.Controls.Add(buttonCancel);
-            buttons.Controls.Add(buttonOk);
+            buttonOk = new Button { Text = "CAP_BTN_FTP_OK", DialogResult = DialogResult.OK, Location = new Point(232, 410), Size = new Size(75, 25) };
+            buttonCancel = new Button { Text = "CAP_BTN_FTP_CANCEL", DialogResult = DialogResult.Cancel, Location = new Point(313, 410), Size = new Size(75, 25) };
 
-            TableLayoutPanel main = new TableLayoutPanel { ColumnCount = 1, AutoSize = true, Dock = DockStyle.Fill, Padding = new Padding(8) };
-            main.Controls.Add(checkBoxActivated);
-            main.Controls.Add(checkBoxSameAsInput);
-            main.Controls.Add(groupBoxSite);
-            main.Controls.Add(groupBoxLogin);
-            main.Controls.Add(buttons);
-
-            Controls.Add(main);
+            Controls.AddRange(new Control[] { checkBoxActivated, checkBoxSameAsInput, groupBoxSite, groupBoxLogin, buttonOk, buttonCancel });
             AcceptButton = buttonOk;
             CancelButton = buttonCancel;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            ClientSize = new Size(400, 447);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             ShowIcon = false;
@@ -121,29 +107,9 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             };
         }
 
-        private static TableLayoutPanel NewTable()
+        private static Label NewLabel(string captionKey, int x, int y)
         {
-            return new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Dock = DockStyle.Fill };
-        }
-
-        private static void AddRow(TableLayoutPanel table, string labelKey, Control control)
-        {
-            if (labelKey == null)
-            {
-                table.Controls.Add(control);
-                table.SetColumnSpan(control, 2);
-                return;
-            }
-            table.Controls.Add(new Label { Text = labelKey, AutoSize = true, Anchor = AnchorStyles.Left });
-            table.Controls.Add(control);
-        }
-
-        private static Control Seconds(NumericUpDown numeric)
-        {
-            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, Margin = Padding.Empty };
-            panel.Controls.Add(numeric);
-            panel.Controls.Add(new Label { Text = "CAP_FTP_SECONDS", AutoSize = true, Anchor = AnchorStyles.Left });
-            return panel;
+            return new Label { Text = captionKey, Location = new Point(x, y), Size = new Size(x == 10 ? 108 : 150, 15) };
         }
 
         private void UpdateEnabledState()
@@ -218,6 +184,15 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             Set("UseAnonymousLogin", checkBoxAnonymous.Checked);
             Set("Username", textBoxUsername.Text.Trim());
             JobProps.SetEncryptedPassword(PasswordId, textBoxPassword.Text);
+            if (JobProps.ftpOutUseSameAsIn)
+            {
+                // "Use the same options for output": the output connects as the input does.
+                foreach (string name in new[] { "Host", "Port", "DefaultFolder", "Timeout", "Disconnect", "UseFtps", "UseSSHFtp", "UsePassiveTransfers", "UseAnonymousLogin", "Username" })
+                {
+                    typeof(JobProperties).GetField("ftpOut" + name).SetValue(JobProps, typeof(JobProperties).GetField("ftpIn" + name).GetValue(JobProps));
+                }
+                JobProps.SetEncryptedPassword(JobProperties.PDF_PASS_FTP_OUT, JobProps.GetUncryptedPassword(JobProperties.PDF_PASS_FTP_IN));
+            }
         }
 
         protected override bool CheckDataConsistency()

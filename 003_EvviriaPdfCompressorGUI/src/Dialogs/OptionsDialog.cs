@@ -2510,7 +2510,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             this.textBoxSeconds.ID = "CAP_SECONDS";
             this.textBoxSeconds.Location = new System.Drawing.Point(132, 3);
             this.textBoxSeconds.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
-            this.textBoxSeconds.Max = uint.MaxValue;
+            this.textBoxSeconds.Max = (uint)int.MaxValue / 1000;
             this.textBoxSeconds.Min = 0u;
             this.textBoxSeconds.Name = "textBoxSeconds";
             this.textBoxSeconds.nonNegative = true;
