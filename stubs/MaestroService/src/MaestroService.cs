@@ -51,13 +51,19 @@ namespace Evviria.MaestroService
         private const string PDF_INFO_LIC_REQUEST_SUCCESS = "Info:0";
 
         /// <summary>
+        /// The OCR languages of the engine's stand-in (stubs/PDF_CompApi): ids 0 to this count less one.
+        /// </summary>
+        private const int ENGINE_OCR_LANGUAGE_COUNT = 206;
+
+        /// <summary>
         /// Where the service manager keeps the installed services.
         /// </summary>
         private const string SERVICES_KEY = @"SYSTEM\CurrentControlSet\Services";
 
         /// <summary>
-        /// Creates the key if the installer has not, registers the service, marks all jobs and the auto mode as
-        /// stopped, refuses jobs that are still marked to run and tells the GUI to initialise.
+        /// Creates the key if the installer has not, registers the service, announces the engine's OCR languages,
+        /// marks all jobs and the auto mode as stopped, refuses jobs that are still marked to run and tells the GUI
+        /// to initialise.
         /// </summary>
         public void Startup()
         {
@@ -79,6 +85,18 @@ namespace Evviria.MaestroService
 
                 using (RegistryKey root = Registry.LocalMachine.CreateSubKey(MaestroRegistry.REG_NAME_KEY))
                 {
+                    // Language id n is bit n%32 of ocrLang<n/32>.
+                    uint[] languages = new uint[8];
+                    for (int id = 0; id < ENGINE_OCR_LANGUAGE_COUNT; id++)
+                    {
+                        languages[id / 32] |= 1u << (id % 32);
+                    }
+
+                    for (int i = 0; i < languages.Length; i++)
+                    {
+                        root.SetValue("ocrLang" + i, unchecked((int)languages[i]), RegistryValueKind.DWord);
+                    }
+
                     this.MarkStopped(root);
                     root.SetValue("cmd", HOST_CMD_INITIALIZE);
                     MaestroRegistry.WriteNewerTimestamp(root, "cmdTimestamp");
