@@ -149,7 +149,8 @@ namespace Evviria.Tests
                 Form top = null;
                 foreach (Form open in Application.OpenForms)
                 {
-                    if (open.Visible && Array.IndexOf(owners, open) < 0)
+                    // Pages embedded as Forms (a closed wizard's among them) are not dialogs.
+                    if (open.Visible && open.TopLevel && Array.IndexOf(owners, open) < 0)
                     {
                         top = open;
                     }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -58,67 +60,71 @@ namespace Evviria.Tests
         [Fact]
         public void IntroWizard_MakesJobWithNameInputOutputAndOcr_AndKeepsEmptyOrRelativeInputOnInputPage()
         {
-            // The installed OCR languages (as the service leaves them): English and German.
-            using (RegistryKey settings = Registry.LocalMachine.OpenSubKey(Gui.SettingsKey, true))
-            {
-                settings.SetValue("ocrLang1", 0x4000080, RegistryValueKind.DWord);
-            }
             string input = Folder("scans"), output = Folder("pdf");
-            MainForm form = Gui.OpenMainWindow();
-            try
+            // The service announces the installed OCR languages.
+            using (new ServiceStandIn())
             {
-                var messages = new List<string>();
-                IntroductionWizard wizard = null;
-                new ModalSteps()
-                    .On<IntroductionWizard>(w =>
-                    {
-                        wizard = w;
-                        Gui.Field<TextBox>(w.CurrentPage, "textBoxJobName").Text = "Invoices";
-                        Click(w, "buttonNext");
-                        // Finish with no input path: the check fails on the input page.
-                        Click(w, "buttonFinish");
-                    })
-                    .OnMessage(messages.Add)
-                    .When(() => ModalSteps.Message() == null, () =>
-                    {
-                        Assert.True(wizard.Visible);
-                        Assert.IsType<InputForm>(wizard.CurrentPage);
-                        Gui.Field<TextBox>(wizard.CurrentPage, "textBoxInputFolder").Text = "scans";
-                        Click(wizard, "buttonNext");
-                    })
-                    .OnMessage(messages.Add)
-                    .When(() => ModalSteps.Message() == null, () =>
-                    {
-                        Assert.IsType<InputForm>(wizard.CurrentPage);
-                        Gui.Field<TextBox>(wizard.CurrentPage, "textBoxInputFolder").Text = input;
-                        Click(wizard, "buttonNext");
-                        Assert.IsType<OutputForm>(wizard.CurrentPage);
-                        Gui.Field<RadioButton>(wizard.CurrentPage, "radioButtonOutputFolder").Checked = true;
-                        Gui.Field<TextBox>(wizard.CurrentPage, "textBoxOutputFolder").Text = output;
-                        Click(wizard, "buttonNext");
-                        Assert.IsType<OCRForm>(wizard.CurrentPage);
-                        Gui.Field<CheckBox>(wizard.CurrentPage, "checkBoxApplyOcr").Checked = true;
-                        Gui.Field<RadioButton>(wizard.CurrentPage, "radioButtonOcrFast").Checked = true;
-                        CheckedListBox languages = Gui.Field<CheckedListBox>(wizard.CurrentPage, "checkedListBoxOcrLanguages");
-                        // English comes checked from the default job; German is added.
-                        languages.SetItemChecked(languages.Items.Cast<OcrLanguage>().ToList().FindIndex(l => l.Id == 58), true);
-                        Click(wizard, "buttonFinish");
-                    })
-                    .Run(() => Gui.Field<ToolStripButton>(form, "toolStripButtonWizard").PerformClick());
+                MainForm form = Gui.OpenMainWindow();
+                try
+                {
+                    var messages = new List<string>();
+                    IntroductionWizard wizard = null;
+                    new ModalSteps()
+                        .On<IntroductionWizard>(w =>
+                        {
+                            wizard = w;
+                            // The user types the name into the first page.
+                            Point at = Gui.Field<TextBox>(w.CurrentPage, "textBoxJobName").PointToScreen(new Point(5, 5));
+                            Process.Start("xdotool", string.Format("mousemove {0} {1} click 1 key ctrl+a type Invoices", at.X, at.Y));
+                        })
+                        .When(() => Gui.Field<TextBox>(wizard.CurrentPage, "textBoxJobName").Text == "Invoices", () =>
+                        {
+                            Click(wizard, "buttonNext");
+                            // Finish with no input path: the check fails on the input page.
+                            Click(wizard, "buttonFinish");
+                        })
+                        .OnMessage(messages.Add)
+                        .When(() => ModalSteps.Message() == null, () =>
+                        {
+                            Assert.True(wizard.Visible);
+                            Assert.IsType<InputForm>(wizard.CurrentPage);
+                            Gui.Field<TextBox>(wizard.CurrentPage, "textBoxInputFolder").Text = "scans";
+                            Click(wizard, "buttonNext");
+                        })
+                        .OnMessage(messages.Add)
+                        .When(() => ModalSteps.Message() == null, () =>
+                        {
+                            Assert.IsType<InputForm>(wizard.CurrentPage);
+                            Gui.Field<TextBox>(wizard.CurrentPage, "textBoxInputFolder").Text = input;
+                            Click(wizard, "buttonNext");
+                            Assert.IsType<OutputForm>(wizard.CurrentPage);
+                            Gui.Field<RadioButton>(wizard.CurrentPage, "radioButtonOutputFolder").Checked = true;
+                            Gui.Field<TextBox>(wizard.CurrentPage, "textBoxOutputFolder").Text = output;
+                            Click(wizard, "buttonNext");
+                            Assert.IsType<OCRForm>(wizard.CurrentPage);
+                            Gui.Field<CheckBox>(wizard.CurrentPage, "checkBoxApplyOcr").Checked = true;
+                            Gui.Field<RadioButton>(wizard.CurrentPage, "radioButtonOcrFast").Checked = true;
+                            CheckedListBox languages = Gui.Field<CheckedListBox>(wizard.CurrentPage, "checkedListBoxOcrLanguages");
+                            // English comes checked from the default job; German is added.
+                            languages.SetItemChecked(languages.Items.Cast<OcrLanguage>().ToList().FindIndex(l => l.Id == 58), true);
+                            Click(wizard, "buttonFinish");
+                        })
+                        .Run(() => Gui.Field<ToolStripButton>(form, "toolStripButtonWizard").PerformClick());
 
-                Assert.Equal(new[] { string.Format(Gui.Text("MSG_DIR_INVALID_IN"), ""), string.Format(Gui.Text("MSG_DIR_INVALID_IN"), "scans") }, messages);
-                JobData job = Gui.Field<JobEntryList>(form, "_jobEntryList").Single(j => j.Name == "Invoices");
-                Assert.Equal(input, job.Properties.pathIn);
-                Assert.True(job.Properties.isDir);
-                Assert.False(job.Properties.outNext);
-                Assert.Equal(output, job.Properties.pathOut);
-                Assert.True(job.Properties.optOcr);
-                Assert.Equal(OcrMode.Fast, job.Properties.fastOcr);
-                Assert.Equal(new[] { 39, 58 }, OcrLanguageContainer.GetLanguageIdsFromBits(job.Properties.GetOcrLangBits()));
-            }
-            finally
-            {
-                Gui.Close(form);
+                    Assert.Equal(new[] { string.Format(Gui.Text("MSG_DIR_INVALID_IN"), ""), string.Format(Gui.Text("MSG_DIR_INVALID_IN"), "scans") }, messages);
+                    JobData job = Gui.Field<JobEntryList>(form, "_jobEntryList").Single(j => j.Name == "Invoices");
+                    Assert.Equal(input, job.Properties.pathIn);
+                    Assert.True(job.Properties.isDir);
+                    Assert.False(job.Properties.outNext);
+                    Assert.Equal(output, job.Properties.pathOut);
+                    Assert.True(job.Properties.optOcr);
+                    Assert.Equal(OcrMode.Fast, job.Properties.fastOcr);
+                    Assert.Equal(new[] { 39, 58 }, OcrLanguageContainer.GetLanguageIdsFromBits(job.Properties.GetOcrLangBits()));
+                }
+                finally
+                {
+                    Gui.Close(form);
+                }
             }
         }
 
@@ -126,11 +132,13 @@ namespace Evviria.Tests
         public void ImportWizard_SaysWhenNothingIsChosen_ThenTurnsCfgWatchedFolderAndBatchFileIntoJobs()
         {
             // The predecessor's folders as its installer leaves them, holding one GUI settings
-            // file and the watched-folder configuration.
-            Directory.CreateDirectory(LORROTRO.PdfGUI.ProgramSettings.GetBatchConfigFolder());
+            // file (with the old GUI's defaults for what it leaves out, MRC among them) and the
+            // watched-folder configuration.
             string gui = Directory.CreateDirectory(SettingsConverter.GetGuiDataFolder(SettingsConverter.SolneLinProductID.CVPROD_MAESTRO)).FullName;
+            Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(gui), "batch"));
             File.WriteAllLines(Path.Combine(gui, "Archive.cfg"), new[] { "<OutputSettings>", " <acrobatVersion>128</acrobatVersion>", "</OutputSettings>",
-                "<CompressionOptions>", " <useMRC>false</useMRC>", "</CompressionOptions>" });
+                "<OCROptions>", " <includeRecognition>true</includeRecognition>", " <includeOCR>true</includeOCR>", " <languages>ENGL</languages>", "</OCROptions>",
+                "<DocumentFeatures>", " <DocInfo>", "  <UseCustom>true</UseCustom>", "  <Title>Contracts</Title>", "  <Author>Legal</Author>", " </DocInfo>", "</DocumentFeatures>" });
             string watched = SettingsConverter.GetWFConfigFilePath(SettingsConverter.SolneLinProductID.CVPROD_MAESTRO);
             Directory.CreateDirectory(Path.GetDirectoryName(watched.Replace('\\', Path.DirectorySeparatorChar)));
             File.WriteAllText(watched, "<watch_folders><watch_folder_pair><command>-in \"/%in/\" -out \"/%out/.pdf\"</command>" +
@@ -165,9 +173,23 @@ namespace Evviria.Tests
                         Assert.IsType<BatchSelectionForm>(w.CurrentPage);
                         Click(w.CurrentPage, "buttonImportBatchAdd");
                     })
+                    // A cancelled file or folder dialog adds nothing.
+                    .On<Form>(ModalSteps.IsFileDialog, dialog => dialog.DialogResult = DialogResult.Cancel)
+                    .When(() => ModalSteps.Shown<Form>(ModalSteps.IsFileDialog) == null, () =>
+                    {
+                        Gui.Field<RadioButton>(wizard.CurrentPage, "radioButtonFolder").Checked = true;
+                        Click(wizard.CurrentPage, "buttonImportBatchAdd");
+                    })
+                    .On<Form>(f => f.GetType().Name == "DialogForm" && Gui.Field<CommonDialog>(f, "owner") is FolderBrowserDialog, dialog => dialog.DialogResult = DialogResult.Cancel)
+                    .When(() => ModalSteps.Shown<Form>(f => f.Modal && f != wizard) == null, () =>
+                    {
+                        Gui.Field<RadioButton>(wizard.CurrentPage, "radioButtonFile").Checked = true;
+                        Click(wizard.CurrentPage, "buttonImportBatchAdd");
+                    })
                     .On<Form>(ModalSteps.IsFileDialog, dialog => ModalSteps.ChooseFile(dialog, bat))
                     .When(() => ModalSteps.Shown<Form>(ModalSteps.IsFileDialog) == null, () =>
                     {
+                        Assert.Equal(bat, Gui.Field<TextBox>(wizard.CurrentPage, "textBoxImportFileList").Text);
                         Click(wizard, "buttonNext");
                         Click(wizard, "buttonNext");
                         Assert.False(Gui.Field<Label>(wizard.CurrentPage, "labelImportNote").Visible);
@@ -181,6 +203,10 @@ namespace Evviria.Tests
                 List<JobData> jobs = Gui.Field<JobEntryList>(form, "_jobEntryList").ToList();
                 Assert.Equal(new[] { "Archive", "WatchedFolder1", "Batch \"run.bat\" #0" }, jobs.Select(j => j.Name));
                 Assert.Equal(51, jobs[0].Properties.outputFormat);
+                Assert.True(jobs[0].Properties.optOcr);
+                // From the DocAttrib file written to the old GUI's batch folder.
+                Assert.Equal("Contracts", jobs[0].Properties.title);
+                Assert.Equal("Legal", jobs[0].Properties.author);
                 Assert.Equal("C:\\watch", jobs[1].Properties.pathIn);
                 Assert.Equal("C:\\in\\a.tif", jobs[2].Properties.pathIn);
                 // The default job takes the format chosen on its page: PDF/A-2u.
@@ -218,11 +244,16 @@ namespace Evviria.Tests
                         .On<SupportRequestWizard>(w =>
                         {
                             wizard = w;
-                            Gui.Field<TextBox>(w.CurrentPage, "textBoxDescription").Text = "The scans stay in the input folder.";
-                            Click(w, "buttonNext");
-                            Assert.True(Gui.Field<CheckBox>(w.CurrentPage, "checkBoxLogFile").Checked);
+                            // The user types the description into the first page.
+                            Point at = Gui.Field<TextBox>(w.CurrentPage, "textBoxDescription").PointToScreen(new Point(5, 5));
+                            Process.Start("xdotool", string.Format("mousemove {0} {1} click 1 type \"The scans stay in the input folder.\"", at.X, at.Y));
+                        })
+                        .When(() => Gui.Field<TextBox>(wizard.CurrentPage, "textBoxDescription").Text == "The scans stay in the input folder.", () =>
+                        {
+                            Click(wizard, "buttonNext");
+                            Assert.True(Gui.Field<CheckBox>(wizard.CurrentPage, "checkBoxLogFile").Checked);
                             // The files page's only button adds attachments.
-                            ((Control)w.CurrentPage).Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single().PerformClick();
+                            ((Control)wizard.CurrentPage).Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single().PerformClick();
                         })
                         .On<Form>(ModalSteps.IsFileDialog, dialog => ModalSteps.ChooseFile(dialog, attachment))
                         .When(() => ModalSteps.Shown<Form>(ModalSteps.IsFileDialog) == null, () =>
@@ -230,7 +261,11 @@ namespace Evviria.Tests
                             Click(wizard, "buttonNext");
                             Assert.IsType<ContactPage>(wizard.CurrentPage);
                             Gui.Field<TextBox>(wizard.CurrentPage, "textBoxName").Text = "Ann Smith";
-                            // No e-mail address: the send page stays out of reach.
+                            Gui.Field<TextBox>(wizard.CurrentPage, "textBoxEmail").Text = "ann@example.com";
+                            Assert.True(Gui.Field<Button>(wizard, "buttonNext").Enabled);
+                            // The address cleared again: the send page is out of reach.
+                            Gui.Field<TextBox>(wizard.CurrentPage, "textBoxEmail").Text = "";
+                            Assert.False(Gui.Field<Button>(wizard, "buttonNext").Enabled);
                             Click(wizard, "buttonNext");
                             Assert.IsType<ContactPage>(wizard.CurrentPage);
                             Gui.Field<TextBox>(wizard.CurrentPage, "textBoxEmail").Text = "ann@example.com";

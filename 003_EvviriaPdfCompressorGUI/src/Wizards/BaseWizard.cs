@@ -64,6 +64,16 @@ namespace Evviria.PdfCompressor.GUI.Wizards
       LoadCurrentPage();
     }
 
+    /// <summary>
+    /// Mono's modal loop disables every Form already open when the dialog is shown, the first page
+    /// loaded by the constructor included; on Windows the page is enabled already.
+    /// </summary>
+    protected override void OnShown(System.EventArgs e)
+    {
+      base.OnShown(e);
+      Pages[_currentIndex].Enabled = true;
+    }
+
     private void InitializeColors()
     {
       sideBarPanel.BackColor = Res.ACCENT_COLOR;

@@ -53,14 +53,16 @@ namespace Evviria.PdfCompressor.GUI.ImportWizard.Pages
                 true);
 
                 // UnionWith keeps the set free of duplicates, so adding the same file twice lists
-                // it once.
-                importSettingsWizardData.batchFilesToImport.UnionWith(importBatchFilePaths);
+                // it once. A cancelled dialog returns one empty path, which adds nothing.
+                importSettingsWizardData.batchFilesToImport.UnionWith(importBatchFilePaths.Where(path => path.Length > 0));
             }
             else if (radioButtonFolder.Checked)
             {
                 string importBatchDirPath = MainForm.ShowFolderBrowserDialog(
                 Resources.Strings.CAP_IMPORT_BATCH_FILE_PATH,
                 string.Empty);
+                // A cancelled dialog returns no folder and adds nothing.
+                if (importBatchDirPath.Length == 0) return;
 
                 // Extensions are matched without regard to case, so "RUN.BAT" and "run.Cmd" are
                 // both taken.

@@ -75,6 +75,8 @@ namespace Evviria.PdfCompressor.GUI.ImportWizard.Pages
 
             if (IsChecked(Strings.CAP_CHK_IMPORT_SETTINGS_MAESTRO))
             {
+                // The old Maestro GUI's files are read with its defaults and settings folders.
+                LORROTRO.PdfGUI.ProgramSettings.SetProductLogic("Maestro");
                 // UnionWith drops paths already collected for the other product, so duplicates are
                 // imported once.
                 importSettingsWizardData.settingFilesToImport.UnionWith(SettingsConverter.EnumCvSettingsFiles(SettingsConverter.SolneLinProductID.CVPROD_MAESTRO));

@@ -8,20 +8,22 @@ namespace Evviria.PdfCompressor.GUI.Wizards.SupportRequest
 {
     /// <summary>
     /// Third page of the support request: who asks (name, company, e-mail, phone, customer
-    /// number). A valid e-mail address enables the send page.
+    /// number). The send page is enabled while the e-mail address is valid.
     /// </summary>
     public class ContactPage : BaseWizardPage
     {
         private readonly SupportRequestWizardData _data;
+        private readonly BaseWizardPage _sendPage;
         private readonly TextBox textBoxName;
         private readonly TextBox textBoxCompany;
         private readonly EMailAddressTextBox textBoxEmail;
         private readonly TextBox textBoxPhone;
         private readonly TextBox textBoxCustomer;
 
-        public ContactPage(SupportRequestWizardData data)
+        public ContactPage(SupportRequestWizardData data, BaseWizardPage sendPage)
         {
             _data = data;
+            _sendPage = sendPage;
             Title = Strings.CAP_SUPPORT_REQUEST_WIZARD_PAGE_CONTACT;
 
             textBoxName = new TextBox { Width = 280, Text = data.Name ?? string.Empty };
@@ -51,10 +53,7 @@ namespace Evviria.PdfCompressor.GUI.Wizards.SupportRequest
 
         private void UpdateSendPage()
         {
-            if (textBoxEmail.ValidContent && Parent != null)
-            {
-                Wizard.EnableNextPage();
-            }
+            _sendPage.PageEnabled = textBoxEmail.ValidContent;
         }
 
         public override void EnterPage()

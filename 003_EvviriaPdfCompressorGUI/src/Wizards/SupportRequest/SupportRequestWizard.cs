@@ -10,12 +10,19 @@ namespace Evviria.PdfCompressor.GUI.Wizards.SupportRequest
    /// </summary>
    public class SupportRequestWizard : BaseWizard
    {
-       public SupportRequestWizard(SupportRequestWizardData data) : 
+       public SupportRequestWizard(SupportRequestWizardData data) : this(data, new SendPage(data))
+       {
+       }
+
+       /// <summary>
+       /// The contact page opens the send page only while its e-mail address is valid.
+       /// </summary>
+       private SupportRequestWizard(SupportRequestWizardData data, SendPage sendPage) : 
            base(new List<BaseWizardPage> {
                new DescriptionPage(data), 
                new FilesPage(data), 
-               new ContactPage(data), 
-               new SendPage(data) }, null)
+               new ContactPage(data, sendPage), 
+               sendPage }, null)
       {
          this.Text = Strings.CAP_SUPPORT_REQUEST;
       }
