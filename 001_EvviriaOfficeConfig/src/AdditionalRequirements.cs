@@ -56,8 +56,8 @@ namespace Evviria.OfficeConfig
                     UsersRegKey,
                     /* Allow editing. */
                     true);
-                // The new security object holds only the rule added below.
-                RegistrySecurity registrySecurity = new RegistrySecurity();
+                // The key's existing security is read so the rule below is added to it.
+                RegistrySecurity registrySecurity = regKey.GetAccessControl();
 
                 // ContainerInherit with PropagationFlags.None lets subkeys inherit the rule as
                 // well.
