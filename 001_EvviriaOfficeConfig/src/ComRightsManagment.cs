@@ -524,25 +524,23 @@ namespace Evviria.OfficeConfig
 			foreach (string version in versions)
 				foreach (string prefix in prefixes)
 				{
-					string keyName = string.Format(@"Software\{0}Microsoft\Office\{1}\Common\VBAOff", prefix, version);
+					string keyName = string.Format(@"Software\{0}Microsoft\Office\{1}\Common", prefix, version);
 
-					object value = Registry.LocalMachine.GetValue(keyName);
+					object value = Registry.GetValue($"{Registry.LocalMachine.Name}\\{keyName}", "VBAOff", null);
 					// Only a value that exists and is non-zero is overwritten, so a key is never
 					// created where none existed. The cast assumes the value is a DWORD.
 					if (value != null && (int)value != 0)
 					{
 						SetSubKeyPermissions(Registry.LocalMachine, keyName, currentUser, RegistryRights.SetValue);
-						// This overload calls regKey.SetValue(keyName, ...). That writes a value
-						// named after the path under the root key itself rather than inside the
-						// path.
-						SetRegistryValue(Registry.LocalMachine, keyName, 0, RegistryValueKind.DWord, messageHandler);
+						// The VBAOff value is written inside the Common key.
+						SetRegistryValue(Registry.LocalMachine, keyName, "VBAOff", 0, RegistryValueKind.DWord, messageHandler);
 					}
 
-					value = Registry.CurrentUser.GetValue(keyName);
+					value = Registry.GetValue($"{Registry.CurrentUser.Name}\\{keyName}", "VBAOff", null);
 					if (value != null && (int)value != 0)
 					{
 						SetSubKeyPermissions(Registry.CurrentUser, keyName, currentUser, RegistryRights.SetValue);
-						SetRegistryValue(Registry.CurrentUser, keyName, 0, RegistryValueKind.DWord, messageHandler);
+						SetRegistryValue(Registry.CurrentUser, keyName, "VBAOff", 0, RegistryValueKind.DWord, messageHandler);
 					}
 				}
 		}
@@ -860,7 +858,7 @@ namespace Evviria.OfficeConfig
 			GenerateRollbackData(regKey, keyName, messageHandler);
 
 			// Now set the new key
-			regKey.SetValue(keyName, value, valueKind);
+			Registry.SetValue($"{regKey.Name}\\{keyName}", string.Empty, value, valueKind);
 		}
 
 		public static void SetRegistryValue(RegistryKey regKey, string keyName, string valueName, object value, RegistryValueKind valueKind, Action<string> messageHandler)
@@ -887,9 +885,9 @@ namespace Evviria.OfficeConfig
 						throw new RegistryException(key, subKeyName, "The registry key couldn't be found.");
 					}
 
-					// A new RegistrySecurity that holds only this rule replaces the key's DACL, so
-					// any entries the key had before are dropped.
-					var rSecurity = new RegistrySecurity();
+					// The rule is added to the key's existing DACL, so entries the key had before
+					// are kept.
+					var rSecurity = subKey.GetAccessControl(AccessControlSections.Access);
 					rSecurity.AddAccessRule(new RegistryAccessRule(
 						currentUser, rights, InheritanceFlags.None,
 						PropagationFlags.None, AccessControlType.Allow));
