@@ -105,7 +105,7 @@ namespace Evviria.Compatibility
             }
             
             logger.WriteLine("--- Parsing watched folder settings " + cfgpath + " ---");
-            XmlNode root = xdoc.FirstChild;  //Skip the <xml> header, get at watch_folders
+            XmlNode root = xdoc.DocumentElement;  //Skip the <xml> header, get at watch_folders
 
             // A root with no children yields an empty list with success still true.
             if (root.HasChildNodes)
@@ -151,7 +151,7 @@ namespace Evviria.Compatibility
             // b\o" -v` and token "-out", start lands on the opening quote and the result is
             // "\"C:\a b\o\"". With no quote after the token, IndexOf gives -1, end becomes 0 and
             // Substring throws, which every caller catches and reports.
-            int start = cmd.IndexOf(token + " ") + token.Length + 1;
+            int start = cmd.IndexOf(token + " ", StringComparison.OrdinalIgnoreCase) + token.Length + 1;
             int end = cmd.IndexOf("\"", cmd.IndexOf("\"", start) + 1) + 1;
             
             StringBuilder sb = new StringBuilder(cmd.Substring(start, end - start));
@@ -295,11 +295,10 @@ namespace Evviria.Compatibility
                     head = false;
                 }
                 
-                // The leading "//" starts the search at the document root, so the result does not
-                // depend on the child being visited. The loop stops at the first child for which
-                // it returns a node, and the location comes from that child's header/footer
-                // status.
-                XmlNode bates = docattrs.ChildNodes[i].SelectSingleNode("//bates");
+                // The leading ".//" limits the search to the child being visited. The loop stops
+                // at the first child for which it returns a node, and the location comes from
+                // that child's header/footer status.
+                XmlNode bates = docattrs.ChildNodes[i].SelectSingleNode(".//bates");
                 if(bates != null)
                 {
                     cvsettings.Add("<bates>", "");
@@ -1572,6 +1571,7 @@ namespace Evviria.Compatibility
                     {
                         tok = tok + " " + tokens[i + 2];
                     }
+                    cvsettings.Add(tokens[i], tok);
                 }
                 else if (tokens[i].Equals("-despecklemax", StringComparison.OrdinalIgnoreCase))
                 {
