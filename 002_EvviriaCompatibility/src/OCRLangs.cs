@@ -97,7 +97,7 @@ namespace Evviria.Compatibility
             langs.Add("MOHA", new Tuple<string, uint>("ocrLang3", 262144u));
             // The entries are not grouped or sorted, but order does not matter because lookup is
             // by key.
-            langs.Add("MOLD", new Tuple<string, uint>("ocrLang4", 8193u));
+            langs.Add("MOLD", new Tuple<string, uint>("ocrLang4", 8192u));
             langs.Add("NAHU", new Tuple<string, uint>("ocrLang3", 2097152u));
             langs.Add("NORW", new Tuple<string, uint>("ocrLang6", 8192u));
             langs.Add("NYAN", new Tuple<string, uint>("ocrLang3", 134217728u));
