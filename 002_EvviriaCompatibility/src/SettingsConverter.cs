@@ -5,6 +5,7 @@ using System.Xml;
 using System.Linq;
 using System.Collections.Specialized;
 using System.Xml.Serialization;
+using System.Text.RegularExpressions;
 
 namespace Evviria.Compatibility
 {
@@ -462,6 +463,7 @@ namespace Evviria.Compatibility
             cv_convfuncs.Add("<header><position><even>", ConvertHeaderPositionEven);
             cv_convfuncs.Add("<header><position><odd>", ConvertHeaderPositionOdd);
             cv_convfuncs.Add("<footer><position><even>", ConvertFooterPositionEven);
+            cv_convfuncs.Add("<footer><position><odd>", ConvertFooterPositionOdd);
             cv_convfuncs.Add("<header><font>", ConvertHeaderFont);
             cv_convfuncs.Add("<footer><font>", ConvertFooterFont);
             cv_convfuncs.Add("<header><color>", ConvertHeaderFontColor);
@@ -606,7 +608,7 @@ namespace Evviria.Compatibility
             {
                 if (cv_convfuncs.ContainsKey(item.Key.ToLowerInvariant()))
                 {
-                    cv_convfuncs[item.Key].Invoke(item.Value);
+                    cv_convfuncs[item.Key.ToLowerInvariant()].Invoke(item.Value);
                     continue;
                 }
                 // These keys are consumed by other handlers, such as the zone, FTP and watched
@@ -1023,7 +1025,7 @@ namespace Evviria.Compatibility
         {
             ReportConversionWarning("Converted SOLNELIN schedule may differ from original");
             settings.general.IsScheduled = "1";
-            string[] schedSplit = val.Split(new char[] { ' ', '\t', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] schedSplit = Regex.Split(val.Trim(), @"\s+(?=[A-Za-z]+day\b)|(?<=day)\s+").Where(s => s.Length > 0).ToArray();
             System.DateTime baseDt = new System.DateTime(1970,1,1,0,0,0,System.DateTimeKind.Utc);
             SortedSet<System.DayOfWeek> schedDays = new SortedSet<System.DayOfWeek>();
             // Even positions hold day names; names that do not match exactly are ignored.
@@ -1136,7 +1138,7 @@ namespace Evviria.Compatibility
             curTime = curTime.AddHours(nextSchedStart.Hours).AddMinutes(nextSchedStart.Minutes);
             // The time ranges are local, so the current UTC-minus-local hour offset is added.
             // Example: at UTC-5, a 09:00 start becomes 14:00 UTC.
-            curTime = curTime.AddHours(System.DateTime.UtcNow.Hour - System.DateTime.Now.Hour);
+            curTime = curTime.Subtract(TimeZoneInfo.Local.GetUtcOffset(System.DateTime.Now));
             TimeSpan schedStart            = curTime.Subtract(baseDt);
             // ScheduleStart is seconds since 1970-01-01 UTC, and the duration is in whole minutes.
             // Example: 09:00 AM to 05:30 PM gives 510.
@@ -1630,7 +1632,7 @@ namespace Evviria.Compatibility
         {
             if(val.Equals("m/d"))
             {
-                return "%#m/d";
+                return "%#m/%#d";
             }
             else if(val.Equals("m/d/yy"))
             {
@@ -1660,7 +1662,7 @@ namespace Evviria.Compatibility
             {
                 return "%d/%m/%y";
             }
-            else if(val.Equals("dd/mm/yyy"))
+            else if(val.Equals("dd/mm/yyyy"))
             {
                 return "%d/%m/%Y";
             }
@@ -1684,7 +1686,7 @@ namespace Evviria.Compatibility
             {
                 ReportConversionInfo("No conversion for annotation date format '" + val + ". Using 'm/d'");
             }
-            return "m/d";
+            return "%#m/%#d";
         }
         private void ConvertAnnotation(string val)
         {
