@@ -203,6 +203,8 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 			//Check if barcode seasrch mode id valid if not , restore old valid value 
 			SetSelectedBarcodeSearchMode(selectednBarcodeSearchModeIndex);
 
+			OnValueModified();
+
 		}
 
 		/*
