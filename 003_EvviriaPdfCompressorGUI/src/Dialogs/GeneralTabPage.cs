@@ -94,7 +94,10 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 
             //job duration
             if (JobProps.schedDuration < 0)
+            {
                 numericUpDownScheduledDuration.Value = JobProps.schedDuration * (-1);
+                comboBoxDurationUnit.SelectedIndex = 0;
+            }
 
             else //duration = days or hours or minutes
             {
