@@ -104,15 +104,14 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
                     }
                     _messageBoxList.Clear();
                     MessageBoxDialog.ClearAllPosition();
-                    // Every path returns OK to the caller whatever button was pressed, including
-                    // Abort.
+                    // "OK to all" returns OK to the caller rather than Abort.
                     return DialogResult.OK;
                 }
                 _messageBoxList.Remove(messageBox);
                 // UpdatePosition runs before Dispose, while the box is still usable.
                 messageBox.UpdatePosition();
                 messageBox.Dispose();
-                return DialogResult.OK;
+                return ret;
             }
         }
 
