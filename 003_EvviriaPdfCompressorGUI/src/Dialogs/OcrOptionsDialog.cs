@@ -475,7 +475,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
             radioButtonZoneUnitInch.Checked = !radioButtonZoneUnitCentimeter.Checked;
 
             // update ocrZonePos
-            if (listBoxOcrZones.SelectedIndex >= 0)
+            if (listBoxOcrZones.SelectedIndex >= 0 && !SuppressAction)
             {
                 // Bit 1 of ocrZonePos holds the zone's unit: set means inch, clear means
                 // centimeter. Bits 256, 512, 1024 and 2048 hold the reference edges and are left
@@ -603,7 +603,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
         private void UpdateZoneProperties(eProperty changedProperty)
         {
             int iSelected = listBoxOcrZones.SelectedIndex;
-            if (iSelected >= 0)
+            if (iSelected >= 0 && !SuppressAction)
             {
                 // SuppressAction stays set while a zone field is written and the list is
                 // refreshed. RefreshAllItems can raise SelectedIndexChanged, which would copy the
@@ -688,7 +688,9 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
         {
             if (this.DialogResult == DialogResult.Cancel || this.DialogResult == DialogResult.Abort)
             {
+                SuppressAction = true;
                 RestoreDefaults();
+                SuppressAction = false;
             }
         }
 
