@@ -213,12 +213,10 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
 				buttonOK.Enabled = true;
 
 				// block other update abilities than job name & properties transfer via drag-n-drop
-				if (JobData.IsStopable && (JobData.DisplayStatus != JobDisplayStatus.New))
+				bool pagesEditable = !(JobData.IsStopable && (JobData.DisplayStatus != JobDisplayStatus.New));
+				foreach (TabPage page in tabControlProperties.TabPages)
 				{
-					foreach (TabPage page in tabControlProperties.TabPages)
-					{
-						page.Enabled = false;
-					}
+					page.Enabled = pagesEditable;
 				}
 			}
 
