@@ -81,7 +81,9 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
         {
             // Requires a page to have been tracked first, for example through ResetTabPage; with
             // none set this throws.
-            IPropertyTabPage selectedTabPage = this._selectedTabPage.Controls[0] as IPropertyTabPage;
+            IPropertyTabPage selectedTabPage = this._selectedTabPage.Controls.Count > 0
+                ? this._selectedTabPage.Controls[0] as IPropertyTabPage
+                : null;
 
             if (isVisible && selectedTabPage != null)
             {
@@ -132,7 +134,9 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
         {
             // Checks only the tracked page, which is the last one switched to through
             // IsTabSelected or ResetTabPage.
-            IPropertyTabPage selectedTabPage = this._selectedTabPage.Controls[0] as IPropertyTabPage;
+            IPropertyTabPage selectedTabPage = this._selectedTabPage.Controls.Count > 0
+                ? this._selectedTabPage.Controls[0] as IPropertyTabPage
+                : null;
 
             if (selectedTabPage != null)
             {
