@@ -105,6 +105,7 @@ namespace Evviria.PdfCompressor.GUI
                 }
                 catch (AbandonedMutexException)
                 {
+                    m_mutex.ReleaseMutex();
                     throw new Exception("Failed to take over the synchronization object (abandoned).");
                 }
                 catch (Exception ex)
