@@ -118,6 +118,11 @@ namespace Evviria.PdfCompressor.GUI.IntroWizard.Pages
                 checkBoxApplyOcr.Enabled = false;
                 checkBoxApplyOcr.Checked = false;
             }
+            else
+            {
+                checkBoxApplyOcr.Enabled = true;
+                checkBoxApplyOcr.Checked = jobProperties.optOcr;
+            }
             // Setting Checked raises CheckedChanged only when the value actually changes, so the
             // handler is called directly to always sync the enabled state of the controls.
             checkBoxApplyOcr_CheckedChanged(null, null);
