@@ -70,6 +70,7 @@ namespace Evviria.PdfCompressor.GUI.IntroWizard.Pages
       _pathIn = jp.pathIn;
 
       radioButtonOutputFile.Checked = jp.outNext;
+      radioButtonOutputFolder.Checked = !jp.outNext;
 
       textBoxOutputFolder.Text = textBoxOutputFolder.Text;
       textBoxOutputFolder.Text = jp.pathOut;
