@@ -339,7 +339,7 @@ namespace Evviria.PdfCompressor.GUI
         private void MainForm_KeyUp(object sender, KeyEventArgs e)
         {
             // delete current job entry from list
-            if ((e.KeyCode == Keys.Delete) && (e.Modifiers == 0))
+            if ((e.KeyCode == Keys.Delete) && (e.Modifiers == 0) && deleteToolStripMenuItem.Enabled)
             {
                 deleteToolStripMenuItem_Click(null, null);
             }
@@ -1030,8 +1030,8 @@ namespace Evviria.PdfCompressor.GUI
                     {
                         IList<JobData> jobList = LoadJobs(fileName);
 
-                        // On an empty result, the cursor is restored only through the Invoke
-                        // block, and the menu update below runs on the pool thread.
+                        // On an empty result, the cursor and the menus are restored only
+                        // through the Invoke block.
                         if (jobList.Count == 0)
                         {
                             string message = string.Format(Res.Strings.FMT_NO_SETTINGS_READ, fileName);
@@ -1043,9 +1043,9 @@ namespace Evviria.PdfCompressor.GUI
                                                                                 Res.Res.PRODUCTNAME, MessageBoxButtons.OK,
                                                                                 MessageBoxIcon.Error);
                                                                 Cursor = current;
+                                                                EnableViewToolbarAndMenuItems();
                                                             }));
                             }
-                            EnableViewToolbarAndMenuItems();
                             return;
                         }
 
@@ -1878,6 +1878,9 @@ namespace Evviria.PdfCompressor.GUI
                 {
                     JobData data = _jobEntryList.FindJob(jobId);
                     if (data == null) continue;
+
+                    if (Warnings.WarnHotFolderInfiniteLoop(data))
+                        continue;
 
                     if (Warnings.WarnPdfC8SettingsCompatibility(this, data.Properties))
                     {
