@@ -33,16 +33,22 @@ namespace Evviria.PdfCompressor.GUI.Utils
                     RunAs(commands[0]);
                     return;
                 default:
-                    RunAs(commandsToCmdCommand(commands));
+                    Command cmdCommand = commandsToCmdCommand(commands);
+                    RunAs(cmdCommand.fileName, string.Join(" ", cmdCommand.arguments));
                     return;
             };
         }
 
         public static void RunAs(Command command)
         {
+            RunAs(command.fileName, argumentsToArgument(command.arguments));
+        }
+
+        static void RunAs(string fileName, string argument)
+        {
             // The "runas" verb asks for elevation. If the user declines, Process.Start throws
             // instead of returning.
-            ProcessStartInfo psi = new ProcessStartInfo(command.fileName, argumentsToArgument(command.arguments));
+            ProcessStartInfo psi = new ProcessStartInfo(fileName, argument);
             psi.Verb = "runas";
             psi.WindowStyle = ProcessWindowStyle.Hidden;
             Process process = Process.Start(psi);
@@ -63,7 +69,7 @@ namespace Evviria.PdfCompressor.GUI.Utils
                     argument += " ";
                 // Empty arguments are quoted too, so they still count as an argument. For example,
                 // "" stays a separate argument instead of disappearing.
-                if (arg.Length == 0 || arg.Contains(" ") || arg.Contains("\t") || arg.Contains("\""))
+                if (arg.Length == 0 || arg.Contains(" ") || arg.Contains("\t") || arg.Contains("\"") || arg.IndexOfAny(new[] { '&', '|', '<', '>', '^' }) >= 0)
                     argument += quoteArgument(arg);
                 else
                     argument += arg;
@@ -95,7 +101,7 @@ namespace Evviria.PdfCompressor.GUI.Utils
 
         static Command commandsToCmdCommand(List<Command> commands)
         {
-            Command cmdCommand = new Command("cmd.exe", new List<string> { "/C" });
+            Command cmdCommand = new Command("cmd.exe", new List<string> { "/S", "/C" });
             List<string> arguments = new List<string>();
             foreach (Command command in commands)
             {
@@ -103,10 +109,12 @@ namespace Evviria.PdfCompressor.GUI.Utils
                 // succeeded.
                 if (arguments.Count > 0)
                     arguments.Add("&&");
-                arguments.Add(command.fileName);
-                arguments.AddRange(command.arguments);
+                List<string> line = new List<string> { command.fileName };
+                line.AddRange(command.arguments);
+                arguments.Add(argumentsToArgument(line));
             }
-            cmdCommand.arguments.AddRange(arguments);
+            // With /S, cmd strips only these outer quotes, so the quotes inside the line stay intact.
+            cmdCommand.arguments.Add("\"" + string.Join(" ", arguments) + "\"");
             return cmdCommand;
         }
     }
