@@ -39,9 +39,9 @@ namespace Evviria.PdfCompressor.GUI.Utils
                     msg = Strings.ERR_CONNECTION_TIMEOUT;
                     break;
                 case 7:
-                    // Called without the code argument, so the resource must not need a
-                    // placeholder here. The same applies in the default branch.
-                    msg = string.Format(Strings.CAP_ERR_FTP_CONNECT);
+                    // Called with the code argument, so the resource placeholder is filled
+                    // here. The same applies in the default branch.
+                    msg = string.Format(Strings.CAP_ERR_FTP_CONNECT, failReason);
                     break;
                 case 100:
                     msg = Strings.CAP_ONLINE_SERVICE_INTERNAL_SERVER_ERROR;
@@ -92,7 +92,7 @@ namespace Evviria.PdfCompressor.GUI.Utils
                     msg = string.Format(Strings.CAP_ERR_FTP_CONNECT, failReason);
                     break;
                 default:
-                    msg = string.Format(Strings.CAP_ERR_FTP_CONNECT);
+                    msg = string.Format(Strings.CAP_ERR_FTP_CONNECT, failReason);
                     break;
             }
 
@@ -110,7 +110,7 @@ namespace Evviria.PdfCompressor.GUI.Utils
             switch (failReason)
             {
                 // An unknown or null name reaches the default branch and gets ERR_SMTP formatted
-                // with no argument.
+                // with the name as argument.
                 case "Success":
                     msg = "Success";
                     break;
@@ -172,7 +172,7 @@ namespace Evviria.PdfCompressor.GUI.Utils
                     msg = Strings.CAP_ONLINE_SERVICE_INTERNAL_SERVER_ERROR;
                     break;
                 default:
-                    msg = string.Format(Strings.ERR_SMTP);
+                    msg = string.Format(Strings.ERR_SMTP, failReason);
                     break;
             }
 
