@@ -1,18 +1,19 @@
 using System.Runtime.InteropServices;
+using System.Text;
 
 namespace Evviria.PdfCompressor.GUI.Utils
 {
     public sealed class PathVerifier
     {
         [DllImport("shlwapi.dll", EntryPoint = "PathStripToRoot", CharSet = CharSet.Unicode, SetLastError = true)]
-        private static extern bool PathStripToRoot([MarshalAs(UnmanagedType.LPTStr)] string strPath);
+        private static extern bool PathStripToRoot(StringBuilder strPath);
 
         [DllImport("shlwapi.dll", EntryPoint = "PathIsRootW", CharSet = CharSet.Unicode, SetLastError = true)]
         private static extern bool PathIsRoot([MarshalAs(UnmanagedType.LPTStr)] string strPath);
 
         /// <summary>
-        /// The native call strips the .NET string only in marshalled copies, so the check runs
-        /// against the original path.
+        /// The native call strips a writable buffer copy of the path, and the check runs
+        /// against that stripped root.
         /// </summary>
         public static bool IsValidAbsolutePath(string path)
         {
@@ -23,8 +24,9 @@ namespace Evviria.PdfCompressor.GUI.Utils
             if (System.Environment.OSVersion.Platform == System.PlatformID.Unix)
                 return System.IO.Path.IsPathRooted(path);
 
-            PathStripToRoot(path);
-            return PathIsRoot(path);
+            var buffer = new StringBuilder(path, path.Length + 1);
+            PathStripToRoot(buffer);
+            return PathIsRoot(buffer.ToString());
         }
 
         /// <summary>
