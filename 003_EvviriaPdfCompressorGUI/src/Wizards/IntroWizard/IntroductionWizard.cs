@@ -15,11 +15,11 @@ namespace Evviria.PdfCompressor.GUI.Wizards.IntroWizard
     public class IntroductionWizard : BaseWizard
     {
         /// <summary>
-        /// Finish and Cancel are fields because StartProcessing and FinishedProcessing toggle them.
-        /// Run is a local in AddRunButton and is never disabled here.
+        /// Run, Finish and Cancel are fields because StartProcessing and FinishedProcessing toggle them.
         /// </summary>
         System.Windows.Forms.Button buttonFinish = new System.Windows.Forms.Button();
         System.Windows.Forms.Button buttonCancel = new System.Windows.Forms.Button();
+        System.Windows.Forms.Button buttonRun;
         public IntroductionWizard(JobData jobData) :
             base(new List<BaseWizardPage>
             {
@@ -37,29 +37,31 @@ namespace Evviria.PdfCompressor.GUI.Wizards.IntroWizard
         }
 
         /// <summary>
-        /// Finish and Cancel close the dialog, so they are disabled while
+        /// Run, Finish and Cancel close the dialog, so they are disabled while
         /// work runs.
         /// </summary>
         public override void StartProcessing()
         {
             buttonCancel.Enabled = false;
             buttonFinish.Enabled = false;
+            buttonRun.Enabled = false;
             base.StartProcessing();
         }
 
         /// <summary>
-        /// Must pair with every StartProcessing, or Finish and Cancel stay disabled.
+        /// Must pair with every StartProcessing, or Run, Finish and Cancel stay disabled.
         /// </summary>
         public override void FinishedProcessing()
         {
             buttonCancel.Enabled = true;
             buttonFinish.Enabled = true;
+            buttonRun.Enabled = true;
             base.FinishedProcessing();
         }
 
         private void AddRunButton()
         {
-            System.Windows.Forms.Button buttonRun = new System.Windows.Forms.Button();
+            buttonRun = new System.Windows.Forms.Button();
             buttonRun.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             // The handler sets Yes instead of OK, so the caller tells Run apart from Finish.
             buttonRun.DialogResult = System.Windows.Forms.DialogResult.None;
