@@ -350,11 +350,12 @@ namespace Evviria.PdfCompressor.GUI.Wizards.SupportRequest
                     Exception tmp = ex;
                     while (tmp.InnerException != null)
                     {
-                        // A TaskCanceledException anywhere in the chain counts as cancellation and
-                        // ends the worker without error or result. Only the innermost exception of
-                        // other failures is rethrown, so e.Error shows the root cause.
-                        if (tmp is TaskCanceledException)
+                        // A TaskCanceledException in the chain counts as cancellation only when the
+                        // token was cancelled, and ends the worker as Cancelled. Otherwise (e.g. a
+                        // timeout) the innermost exception is rethrown, so e.Error shows the root cause.
+                        if (tmp is TaskCanceledException && _cancelTokenSource.IsCancellationRequested)
                         {
+                            e.Cancel = true;
                             return;
                         }
                         tmp = tmp.InnerException;
