@@ -278,8 +278,8 @@ namespace CVCompress
             else
             {
                 // The named mutex is machine-wide, so the pick-a-name-then-move sequence below
-                // runs for only one process at a time. Each return inside the try leaves without
-                // reaching the release below.
+                // runs for only one process at a time. Each return inside the catches releases it
+                // before leaving.
                 mutex.WaitOne();
 
                 try
@@ -307,6 +307,7 @@ namespace CVCompress
                 catch (IOException)
                 {
                     Console.Error.WriteLine(createDatErrMsg);
+                    mutex.ReleaseMutex();
                     // Returns 39, the FileActionError code, when the name lookup or the move fails
                     // with an IOException.
                     return 39;
@@ -314,6 +315,7 @@ namespace CVCompress
                 catch (Exception)
                 {
                     Console.Error.WriteLine(createDatErrMsg);
+                    mutex.ReleaseMutex();
                     // Returns 1, the UnknownError code, for any other failure while creating the
                     // settings file.
                     return 1;
@@ -399,8 +401,15 @@ namespace CVCompress
             }
             catch (PDFCompException ex)
             {
-                // Only when the job reports succeeded or failed is its message printed and its
+                // When no job was created, the exception message is printed and its status mapped.
+                // Otherwise only when the job reports succeeded or failed is its message printed and its
                 // status mapped to an exit code. In any other state the exit code stays NoErrors.
+                if (job == null)
+                {
+                    Console.WriteLine("Job processing failed: {0}\n", ex.Message);
+                    exitcode = FXError2CVError(ex.ExStatusCode);
+                    return (int)exitcode;
+                }
                 JobState state = job.GetJobState();
                 if (state == JobState.javastate_succeeded || state == JobState.javastate_failed)
                 {
