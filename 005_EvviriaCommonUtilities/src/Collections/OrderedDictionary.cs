@@ -214,6 +214,9 @@ namespace Evviria.Common.Utilities.Collections
         public void CopyTo(KeyValuePair<TKey, TValue>[] array, int arrayIndex)
         {
             ((ICollection<KeyValuePair<TKey, TValue>>)this._innerDic).CopyTo(array, arrayIndex);
+            int index = arrayIndex;
+            foreach (TKey key in this._innerKeys)
+                array[index++] = new KeyValuePair<TKey, TValue>(key, this._innerDic[key]);
         }
 
         /// <summary>
