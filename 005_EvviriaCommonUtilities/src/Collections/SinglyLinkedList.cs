@@ -404,7 +404,7 @@ namespace Evviria.Common.Utilities.Collections
         {
             int result = 0;
             for( ConsCell p = this.head; p != null; p = p.Cdr )
-                result ^= p.Car.GetHashCode();
+                result ^= this.comparer.GetHashCode( p.Car );
 
             return result;
         }
@@ -438,8 +438,8 @@ namespace Evviria.Common.Utilities.Collections
             int idx = 0;
             for( ConsCell cell = this.head; cell != null; cell = cell.Cdr )
             {
-                // Uses the item's own Equals, not the comparer, so a null item throws.
-                if( item.Equals( cell.Car ) )
+                // Uses the comparer, like Contains.
+                if( this.comparer.Equals( cell.Car, item ) )
                     return idx;
                 ++idx;
             }
