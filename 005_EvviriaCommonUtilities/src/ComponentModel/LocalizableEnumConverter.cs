@@ -62,12 +62,12 @@ namespace Evviria.Common.Utilities.ComponentModel
                         {
                         }
 
-                        if (enumObject != null)
+                        if (enumObject != null && !_objectToName.ContainsKey(enumObject))
                         {
                             string enumName = new LocalizedNamedField(field, _localizationHandler).ToString();
                             // Add throws on a duplicate key. Two fields with the same underlying
-                            // value parse to equal enum objects, so constructing a converter for
-                            // such an enum fails here.
+                            // value parse to equal enum objects, so only the first such field is
+                            // added.
                             _objectToName.Add(enumObject, enumName);
                         }
                     }
