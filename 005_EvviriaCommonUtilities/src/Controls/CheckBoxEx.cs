@@ -58,10 +58,11 @@ namespace Evviria.Common.Utilities.Controls
         protected override void OnClick(System.EventArgs e)
         {
             // The next state is computed before any handler runs, so handlers see the state the
-            // click would apply. base.OnClick is not called, so this method alone moves the state.
+            // click would apply. base.OnClick runs with AutoCheck off, so this method alone moves the state.
             CheckState nextState = NextState(CheckState, ThreeState);
-            // Without subscribers the state advances unconditionally, as a plain check box would.
-            if (CheckStateChangeRequestedByClick != null)
+            bool autoCheck = AutoCheck;
+            // Without subscribers the state advances when AutoCheck is on, as a plain check box would.
+            if (autoCheck && CheckStateChangeRequestedByClick != null)
             {
                 CheckStateChangeRequestedEventArgs checkStateChangeRequestedEventArgs = new CheckStateChangeRequestedEventArgs(nextState);
                 CheckStateChangeRequestedByClick(this, checkStateChangeRequestedEventArgs);
@@ -73,9 +74,19 @@ namespace Evviria.Common.Utilities.Controls
                     CheckState = nextState;
                 }
             }
-            else
+            else if (autoCheck)
             {
                 CheckState = nextState;
+            }
+
+            AutoCheck = false;
+            try
+            {
+                base.OnClick(e);
+            }
+            finally
+            {
+                AutoCheck = autoCheck;
             }
         }
     }
