@@ -17,10 +17,9 @@ namespace Evviria.Common.Utilities.IO
         public static readonly uint FILE_ATTRIBUTE_NORMAL = 0x80;
 
         /// <summary>
-        /// This is smaller than the Win32 MAX_PATH of 260, which Shlwapi assumes for its output
-        /// buffers.
+        /// The Win32 MAX_PATH, which Shlwapi assumes for its output buffers.
         /// </summary>
-        public static readonly int MAX_PATH = 256;
+        public static readonly int MAX_PATH = 260;
 
 
         protected PathUtils()
