@@ -422,7 +422,7 @@ namespace Evviria.Common.Utilities.Undo
             // Make sure the last saved operation instance is fetched again.
             if (_lastSavedOp != null)
                 if (!_undoOps.Contains(_lastSavedOp.Value))
-                    _lastSavedOp = null;
+                    _lastSavedOp = new LinkedListNode<IUndoOperation>(null);
 
             // A newly added operation counts as already applied.
             _undoIndex = _undoOps.AddLast(operation);
