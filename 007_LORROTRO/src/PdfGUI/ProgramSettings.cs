@@ -436,7 +436,7 @@ namespace LORROTRO.PdfGUI
             string result;
             string sAllUsers;
             // Version 5.0 changed the location of settings files to a more representative location in the file system
-            if (!string.IsNullOrEmpty(MainModule.currver) & string.CompareOrdinal(MainModule.currver, "5.0") < 0)
+            if (!string.IsNullOrEmpty(MainModule.currver) && Conversion.Val(MainModule.currver) < 5.0)
             {
                 result = MainModule.ProgramDir;
             }

@@ -1,3 +1,4 @@
+using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
 using System;
@@ -61,10 +62,8 @@ namespace LORROTRO.PdfGUI
         {
             object result;
             string text = "";
-            // The settings store is used only on a UAC-based OS when currver is empty or compares
-            // greater than "4.0" as a string. Being a string comparison, "10.0" is not greater
-            // than "4.0".
-            if (!forceFromRegistry & MainModule.IsUACBasedOS() && (Operators.CompareString(MainModule.currver, "", false) == 0 | Operators.CompareString(MainModule.currver, "4.0", false) > 0))
+            // The settings store is used only on a UAC-based OS when currver is empty or above 4.0.
+            if (!forceFromRegistry & MainModule.IsUACBasedOS() && (Operators.CompareString(MainModule.currver, "", false) == 0 | Conversion.Val(MainModule.currver) > 4.0))
             {
                 text = ProgramSettings.ReadProgramSetting(sValueName);
                 // With currver set, the settings-store result is returned even when empty, so the
