@@ -175,9 +175,14 @@ namespace LORROTRO.PdfGUI
                     return false;
                 }
 
-                // If the line has no ">", num is 0 and the Mid length of -2 throws, so a line like
-                // "<abc" raises an exception instead of returning false.
+                // If the line has no ">", num is 0, so a line like "<abc" returns false.
                 short num = checked((short)Strings.InStr(2, text2, ">", CompareMethod.Text));
+                if (num == 0)
+                {
+                    streamReader.Close();
+                    return false;
+                }
+
                 string text3 = Strings.Mid(text2, 2, checked(num - 2));
                 if (Operators.CompareString(text3, "", false) == 0)
                 {
@@ -187,7 +192,7 @@ namespace LORROTRO.PdfGUI
 
                 if (Operators.CompareString(Strings.Left(text3, 1), "/", false) == 0)
                 {
-                    if (treeNode == null)
+                    if (treeNode == null || treeNode.Parent == null)
                     {
                         streamReader.Close();
                         return false;
@@ -200,8 +205,7 @@ namespace LORROTRO.PdfGUI
                         return false;
                     }
 
-                    // A closing tag moves up one level. Closing the root itself leaves treeNode
-                    // null, and the next tag line will throw on treeNode.Nodes.
+                    // A closing tag moves up one level. Closing the root itself returns false.
                     treeNode = treeNode.Parent;
                 }
                 else
