@@ -281,6 +281,10 @@ namespace LORROTRO.PdfGUI
 		public bool IsAvailable(string strLangCode)
 		{
 			bool result = default(bool);
+			if (!langItems.Contains(strLangCode))
+			{
+				return false;
+			}
 			object item = langItems[strLangCode];
 			cvOCRLanguage language;
 			if (item == null)
@@ -291,8 +295,7 @@ namespace LORROTRO.PdfGUI
 			{
 				language = (cvOCRLanguage)item;
 			}
-			// True whenever the lookup above did not throw, that is, whenever the code is in the
-			// list.
+			// True whenever the code is in the list.
 			result = true;
 			return result;
 		}
