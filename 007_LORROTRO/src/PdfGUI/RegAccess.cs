@@ -2,7 +2,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
 using System;
-using System.Runtime.CompilerServices;
 
 namespace LORROTRO.PdfGUI
 {
@@ -146,7 +145,7 @@ namespace LORROTRO.PdfGUI
                         registryKey.SetValue(sValueName, vValueSetting.ToString(), RegistryValueKind.String);
                         break;
                     default:
-                        registryKey.SetValue(sValueName, RuntimeHelpers.GetObjectValue(vValueSetting), (RegistryValueKind)lValueType);
+                        registryKey.SetValue(sValueName, vValueSetting, (RegistryValueKind)lValueType);
                         break;
                 }
             }

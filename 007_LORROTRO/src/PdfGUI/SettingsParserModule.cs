@@ -26,22 +26,22 @@ namespace LORROTRO.PdfGUI
             }
 
             TreeNode treeNode;
-            bool flag = false;
+            bool found = false;
             treeNode = parnt.FirstNode;
             // The count is checked-cast to short, so more than 32767 children throws
             // OverflowException.
-            short num = checked((short)parnt.GetNodeCount(false));
-            for (short num2 = 1; num2 <= num; num2 = checked((short)unchecked(num2 + 1)))
+            short childCount = checked((short)parnt.GetNodeCount(false));
+            for (short childIndex = 1; childIndex <= childCount; childIndex = checked((short)unchecked(childIndex + 1)))
             {
                 if (Operators.CompareString(label, "", false) == 0)
                 {
-                    flag = true;
+                    found = true;
                     break;
                 }
 
                 if (Operators.CompareString(treeNode.Text, label, false) == 0)
                 {
-                    flag = true;
+                    found = true;
                     break;
                 }
 
@@ -53,7 +53,7 @@ namespace LORROTRO.PdfGUI
                 }
             }
 
-            result = (flag ? treeNode : null);
+            result = (found ? treeNode : null);
             return result;
         }
 
@@ -72,14 +72,14 @@ namespace LORROTRO.PdfGUI
             }
 
             TreeNode treeNode;
-            bool flag = false;
+            bool found = false;
             treeNode = curnod.FirstNode;
-            short num = checked((short)curnod.GetNodeCount(false));
-            for (short num2 = 1; num2 <= num; num2 = checked((short)unchecked(num2 + 1)))
+            short childCount = checked((short)curnod.GetNodeCount(false));
+            for (short childIndex = 1; childIndex <= childCount; childIndex = checked((short)unchecked(childIndex + 1)))
             {
                 if (Operators.CompareString(treeNode.Text.ToLower(), tagname.ToLower(), false) == 0)
                 {
-                    flag = true;
+                    found = true;
                     break;
                 }
 
@@ -89,13 +89,13 @@ namespace LORROTRO.PdfGUI
                 }
             }
 
-            if (!flag)
+            if (!found)
             {
                 result = "";
                 return result;
             }
 
-            result = (System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(treeNode.FirstNode) != null) ? treeNode.FirstNode.Text : "";
+            result = (treeNode.FirstNode != null) ? treeNode.FirstNode.Text : "";
             return result;
         }
 
@@ -116,21 +116,21 @@ namespace LORROTRO.PdfGUI
             string result;
             // InStr is 1-based and returns 0 when the delimiter is not found. A position past
             // 32767 overflows the short cast.
-            short num = checked((short)Strings.InStr(1, s, delimiter, CompareMethod.Binary));
-            if (num == 0)
+            short delimiterPos = checked((short)Strings.InStr(1, s, delimiter, CompareMethod.Binary));
+            if (delimiterPos == 0)
             {
                 result = s;
                 s = "";
             }
-            else if (num == 1)
+            else if (delimiterPos == 1)
             {
                 result = "";
-                s = Strings.Mid(s, checked(num + 1));
+                s = Strings.Mid(s, checked(delimiterPos + 1));
             }
             else
             {
-                result = Strings.Mid(s, 1, checked(num - 1));
-                s = Strings.Mid(s, checked(num + 1));
+                result = Strings.Mid(s, 1, checked(delimiterPos - 1));
+                s = Strings.Mid(s, checked(delimiterPos + 1));
             }
 
             if (Operators.CompareString(delimiter, " ", false) == 0)
@@ -162,35 +162,35 @@ namespace LORROTRO.PdfGUI
             string text;
             while (!streamReader.EndOfStream)
             {
-                string text2 = streamReader.ReadLine();
-                text2 = MainModule.TrimWhitespace(ref text2);
-                if (Operators.CompareString(text2, "", false) == 0)
+                string line = streamReader.ReadLine();
+                line = MainModule.TrimWhitespace(ref line);
+                if (Operators.CompareString(line, "", false) == 0)
                 {
                     continue;
                 }
 
-                if (Operators.CompareString(Strings.Left(text2, 1), "<", false) != 0)
+                if (Operators.CompareString(Strings.Left(line, 1), "<", false) != 0)
                 {
                     streamReader.Close();
                     return false;
                 }
 
-                // If the line has no ">", num is 0, so a line like "<abc" returns false.
-                short num = checked((short)Strings.InStr(2, text2, ">", CompareMethod.Text));
-                if (num == 0)
+                // If the line has no ">", tagEnd is 0, so a line like "<abc" returns false.
+                short tagEnd = checked((short)Strings.InStr(2, line, ">", CompareMethod.Text));
+                if (tagEnd == 0)
                 {
                     streamReader.Close();
                     return false;
                 }
 
-                string text3 = Strings.Mid(text2, 2, checked(num - 2));
-                if (Operators.CompareString(text3, "", false) == 0)
+                string tag = Strings.Mid(line, 2, checked(tagEnd - 2));
+                if (Operators.CompareString(tag, "", false) == 0)
                 {
                     streamReader.Close();
                     return false;
                 }
 
-                if (Operators.CompareString(Strings.Left(text3, 1), "/", false) == 0)
+                if (Operators.CompareString(Strings.Left(tag, 1), "/", false) == 0)
                 {
                     if (treeNode == null || treeNode.Parent == null)
                     {
@@ -198,8 +198,8 @@ namespace LORROTRO.PdfGUI
                         return false;
                     }
 
-                    text3 = Strings.Mid(text3, 2);
-                    if (Operators.CompareString(text3, treeNode.Text, false) != 0)
+                    tag = Strings.Mid(tag, 2);
+                    if (Operators.CompareString(tag, treeNode.Text, false) != 0)
                     {
                         streamReader.Close();
                         return false;
@@ -210,19 +210,19 @@ namespace LORROTRO.PdfGUI
                 }
                 else
                 {
-                    treeNode = treeNode.Nodes.Add(text3);
+                    treeNode = treeNode.Nodes.Add(tag);
                     // A line that ends right after ">" opens a nested element, and later lines
                     // fill it until its closing tag.
-                    if (num >= Strings.Len(text2))
+                    if (tagEnd >= Strings.Len(line))
                     {
                         continue;
                     }
 
-                    short num2;
+                    short closeTagStart;
                     while (true)
                     {
-                        num2 = checked((short)Strings.InStr(num + 1, text2, "<", CompareMethod.Text));
-                        if (num2 != 0)
+                        closeTagStart = checked((short)Strings.InStr(tagEnd + 1, line, "<", CompareMethod.Text));
+                        if (closeTagStart != 0)
                         {
                             break;
                         }
@@ -243,31 +243,31 @@ namespace LORROTRO.PdfGUI
 
                         // Continuation lines are joined with CRLF, so a multi-line value keeps its
                         // line breaks. Blank lines are dropped.
-                        text2 = text2 + "\r\n" + text;
+                        line = line + "\r\n" + text;
                     }
 
-                    // For "<a>xy</a>", num = 3 and num2 = 6, so the value is Mid(text2, 4, 2),
+                    // For "<a>xy</a>", tagEnd = 3 and closeTagStart = 6, so the value is Mid(line, 4, 2),
                     // which gives "xy". The value is stored as the element's only child.
-                    text = Strings.Trim(Strings.Mid(text2, checked(num + 1), checked(num2 - 1 - num)));
+                    text = Strings.Trim(Strings.Mid(line, checked(tagEnd + 1), checked(closeTagStart - 1 - tagEnd)));
                     treeNode.Nodes.Add(text);
-                    num = checked((short)Strings.InStr(num2 + 1, text2, ">", CompareMethod.Text));
+                    tagEnd = checked((short)Strings.InStr(closeTagStart + 1, line, ">", CompareMethod.Text));
                     // The closing ">" must be the last character of the joined text, so trailing
                     // content after "</a>" is rejected.
-                    if (num == 0 | num != Strings.Len(text2))
+                    if (tagEnd == 0 | tagEnd != Strings.Len(line))
                     {
                         streamReader.Close();
                         return false;
                     }
 
-                    text3 = Strings.Mid(text2, checked(num2 + 1), checked(num - 1 - num2));
-                    if (Operators.CompareString(Strings.Left(text3, 1), "/", false) != 0)
+                    tag = Strings.Mid(line, checked(closeTagStart + 1), checked(tagEnd - 1 - closeTagStart));
+                    if (Operators.CompareString(Strings.Left(tag, 1), "/", false) != 0)
                     {
                         streamReader.Close();
                         return false;
                     }
 
-                    text3 = Strings.Mid(text3, 2);
-                    if (Operators.CompareString(text3, treeNode.Text, false) != 0)
+                    tag = Strings.Mid(tag, 2);
+                    if (Operators.CompareString(tag, treeNode.Text, false) != 0)
                     {
                         streamReader.Close();
                         return false;
