@@ -16,7 +16,7 @@ using Xunit;
 namespace Evviria.Tests
 {
     /// <summary>
-    /// The GUI's main window (003) as the program's start creates it, on the settings key the
+    /// The GUI's main window as the program's start creates it, on the settings key the
     /// installer creates, with no service and no licence on this machine.
     /// </summary>
     public class GuiMainWindowTests

@@ -13,7 +13,7 @@ using Xunit;
 namespace Evviria.Tests
 {
     /// <summary>
-    /// The GUI (003) with the service's stand-in, started first as the README says: the job list
+    /// The GUI with the service's stand-in, started first as the README says: the job list
     /// follows the service, job and auto-mode commands reach it, its licence refusals show in the
     /// GUI's error dialog, and the progress view follows what a working service writes.
     /// </summary>

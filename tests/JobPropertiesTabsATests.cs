@@ -11,7 +11,7 @@ using Xunit;
 namespace Evviria.Tests
 {
     /// <summary>
-    /// The job properties window (003) on a job of its own, made from the main window with the
+    /// The job properties window on a job of its own, made from the main window with the
     /// service stand-in running: the General, Input, Output and OCR tab pages and the option
     /// dialogs they open. Each dialog is driven while it is shown modally, as the user does.
     /// </summary>

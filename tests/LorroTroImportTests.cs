@@ -8,7 +8,7 @@ using Xunit;
 namespace Evviria.Tests
 {
     /// <summary>
-    /// Import of the old GUI's settings files (.cfg) through 002's converter and 007's loader, as
+    /// Import of the old GUI's settings files (.cfg) through the settings converter and the old GUI's loader, as
     /// the import wizard runs it: the files GetGuiDataFolder holds become job entries of the
     /// exported .dat text.
     /// </summary>

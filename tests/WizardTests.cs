@@ -23,7 +23,7 @@ using Xunit;
 namespace Evviria.Tests
 {
     /// <summary>
-    /// The four wizards of the GUI (003) as the main window starts them: the introduction (new job),
+    /// The four wizards of the GUI as the main window starts them: the introduction (new job),
     /// the import of the predecessor's settings, the support request and the licence deactivation.
     /// </summary>
     public class WizardTests : IDisposable

@@ -486,7 +486,7 @@ int SaveJobConfig(void *config, const uint16_t *path)
     RET(fclose(f) != 0 ? ST_OPENFILE : st);
 }
 
-/* OCR languages: 256 bits in keys ocrLang0..ocrLang7, as 002 writes them */
+/* OCR languages: 256 bits in keys ocrLang0..ocrLang7, as the settings converter writes them */
 static int langid(const uint16_t *name)
 {
     char *n = name ? u8(name) : NULL; const char *p = langnames, *e; int id = 0, found = -1;
