@@ -854,11 +854,8 @@ namespace Evviria.OfficeConfig
 
 		public static void SetRegistryValue(RegistryKey regKey, string keyName, object value, RegistryValueKind valueKind, Action<string> messageHandler)
 		{
-			// Save original key in a separate location; in case it exists.
-			GenerateRollbackData(regKey, keyName, messageHandler);
-
-			// Now set the new key
-			Registry.SetValue($"{regKey.Name}\\{keyName}", string.Empty, value, valueKind);
+			// Without a value name, the key's default value is set.
+			SetRegistryValue(regKey, keyName, string.Empty, value, valueKind, messageHandler);
 		}
 
 		public static void SetRegistryValue(RegistryKey regKey, string keyName, string valueName, object value, RegistryValueKind valueKind, Action<string> messageHandler)

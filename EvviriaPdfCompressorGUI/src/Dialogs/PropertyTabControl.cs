@@ -75,15 +75,26 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
         }
 
         /// <summary>
+        /// The property page on the tracked tab, or null when that tab holds none.
+        /// </summary>
+        private IPropertyTabPage TrackedPropertyPage
+        {
+            get
+            {
+                return this._selectedTabPage.Controls.Count > 0
+                    ? this._selectedTabPage.Controls[0] as IPropertyTabPage
+                    : null;
+            }
+        }
+
+        /// <summary>
         /// Select a tab page
         /// </summary>
         public bool IsTabSelected(TabPage tabPage, bool isVisible)
         {
             // Requires a page to have been tracked first, for example through ResetTabPage; with
             // none set this throws.
-            IPropertyTabPage selectedTabPage = this._selectedTabPage.Controls.Count > 0
-                ? this._selectedTabPage.Controls[0] as IPropertyTabPage
-                : null;
+            IPropertyTabPage selectedTabPage = TrackedPropertyPage;
 
             if (isVisible && selectedTabPage != null)
             {
@@ -134,9 +145,7 @@ namespace Evviria.PdfCompressor.GUI.Dialogs
         {
             // Checks only the tracked page, which is the last one switched to through
             // IsTabSelected or ResetTabPage.
-            IPropertyTabPage selectedTabPage = this._selectedTabPage.Controls.Count > 0
-                ? this._selectedTabPage.Controls[0] as IPropertyTabPage
-                : null;
+            IPropertyTabPage selectedTabPage = TrackedPropertyPage;
 
             if (selectedTabPage != null)
             {
