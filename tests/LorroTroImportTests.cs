@@ -172,5 +172,23 @@ namespace Evviria.Tests
             Assert.Equal("8", invoices["textFont0"]);
             Assert.Equal("12", invoices["textFontSize0"]);
         }
+
+        [Fact]
+        public void SetProgramDirKeepsTheInstalledVersionAndFolder()
+        {
+            string folder = LORROTRO.PdfGUI.ProgramSettings.GetGlobalSettingsFolder();
+            Directory.CreateDirectory(folder);
+            File.WriteAllLines(Path.Combine(folder, "settings.ini"), new[] { "CurrentVersion=7.1", "ProgramDir=" + work });
+            try
+            {
+                LORROTRO.PdfGUI.MainModule.SetProgramDir();
+                Assert.Equal("7.1", LORROTRO.PdfGUI.MainModule.currver);
+                Assert.Equal(work, LORROTRO.PdfGUI.MainModule.ProgramDir);
+            }
+            finally
+            {
+                LORROTRO.PdfGUI.MainModule.currver = "";
+            }
+        }
     }
 }

@@ -402,8 +402,9 @@ namespace CVCompress
             catch (PDFCompException ex)
             {
                 // When no job was created, the exception message is printed and its status mapped.
-                // Otherwise only when the job reports succeeded or failed is its message printed and its
-                // status mapped to an exit code. In any other state the exit code stays NoErrors.
+                // Otherwise the job's own message is printed when it reports succeeded or failed, and
+                // the exception's message in any other state; either way the status is mapped to an
+                // exit code.
                 if (job == null)
                 {
                     Console.WriteLine("Job processing failed: {0}\n", ex.Message);
@@ -416,6 +417,11 @@ namespace CVCompress
                     string msg = job.GetErrorMessage();
 
                     Console.WriteLine("Job processing failed: {0}\n", msg);
+                    exitcode = FXError2CVError(ex.ExStatusCode);
+                }
+                else
+                {
+                    Console.WriteLine("Job processing failed: {0}\n", ex.Message);
                     exitcode = FXError2CVError(ex.ExStatusCode);
                 }
             }

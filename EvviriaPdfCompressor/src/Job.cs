@@ -67,6 +67,9 @@ namespace Evviria.PdfCompressor
                 catch
                 {
                 }
+                // ReleaseJob freed the config's handle too; its JobConfig refuses later calls. It is
+                // null when the constructor failed before creating it.
+                JobConfig?.Dispose();
                 // A zero id marks the job as released for later calls.
                 JobId = 0;
                 _disposed = true;

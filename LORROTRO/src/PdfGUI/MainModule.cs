@@ -1065,8 +1065,11 @@ namespace LORROTRO.PdfGUI
                 paramName = "ProgramDir";
                 ProgramDir = Conversions.ToString(RegAccess.QueryValue(programDirRootKey, ref szKey, ref paramName, false));
             }
-            currver = "6.6";
-            ProgramDir = @"C:\Program Files\SolneLin\PdfCompressor " + currver;
+            else
+            {
+                currver = "6.6";
+                ProgramDir = @"C:\Program Files\SolneLin\PdfCompressor " + currver;
+            }
         }
         #endregion
 
